@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using Ews.Server.Contract;
+using Ews.Server.Contract.Processor;
+using Mongoose.Common;
+using Mongoose.Ews.Server.Data;
+using Mongoose.Ews.Server.Processor;
+
+namespace Mongoose.Ews.Server
+{
+  /// <summary>
+  /// Each property getter below builds a new information processor and reads its data adapter, so
+  /// every read resolves its dependencies again and sees the current settings rather than a cached
+  /// copy.
+  /// </summary>
+  public class MongooseDataExchange : DataExchangeBase<EwsAlarmEvent, EwsHistoryRecord, EwsNotificationItem>
+  {
+    public override List<string> SupportedMethodNames
+    {
+      get
+      {
+        // A fresh processor is built per read. A caller that reads several properties therefore
+        // builds several processors, and none of them is disposed here.
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedMethodNames;
+      }
+    }
+
+    public override string ServerName
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerName;
+      }
+    }
+
+    public override string ServerId
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerId;
+      }
+    }
+
+    public override string ServerVersion
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerVersion;
+      }
+    }
+
+    public override List<string> SupportedProfiles
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedProfiles;
+      }
+    }
+
+    public override List<string> SupportedAlarmEventTypes
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedAlarmEventTypes;
+      }
+    }
+
+    public override List<string> SupportedSystemEventTypes
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedSystemEventTypes;
+      }
+    }
+
+    public override bool MetadataAllowed
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.MetadataAllowed;
+      }
+    }
+
+    public override int MaximumSubscriptionDurationInMinutes
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.MaximumSubscriptionDurationInMinutes;
+      }
+    }
+
+    public override TimeSpan DefaultSubscriptionDuration
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.DefaultSubscriptionDuration;
+      }
+    }
+
+    public override int PageSize
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.PageSize;
+      }
+    }
+
+    public override string LogCategory
+    {
+      get
+      {
+        // This is the only property that does not go through the information processor, because
+        // the category is a fixed constant.
+        return Common.LogCategory.EwsServe;
+      }
+    }
+    public override bool IsLicensed
+    {
+      get
+      {
+        // The licensed flag comes from the data adapter, not from the service host, so the host
+        // and this class can disagree.
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.IsLicensed;
+      }
+    }
+    public override Dictionary<string, string> CustomLicenseFeatures
+    {
+      get
+      {
+        return new MongooseGetWebServiceInformationProcessor().DataAdapter.CustomLicenseFeatures;
+      }
+    }
+
+    /// <summary>
+    /// Each factory method returns a new processor per call. Every processor resolves its own data
+    /// adapter and dependencies in its constructor, so processors are not shared between requests.
+    /// </summary>
+    protected override AcknowledgeAlarmEventsProcessor CreateAcknowledgeAlarmEventsProcessor()
+    {
+      return (AcknowledgeAlarmEventsProcessor) new MongooseAcknowledgeAlarmEventsProcessor();
+    }
+
+    protected override ForceValuesProcessor CreateForceValuesProcessor()
+    {
+      return (ForceValuesProcessor) new MongooseForceValuesProcessor();
+    }
+
+    protected override GetAlarmEventsProcessor<EwsAlarmEvent> CreateGetAlarmEventsProcessor()
+    {
+      return (GetAlarmEventsProcessor<EwsAlarmEvent>) new MongooseGetAlarmEventsProcessor();
+    }
+
+    protected override GetAlarmEventTypesProcessor CreateGetAlarmEventTypesProcessor()
+    {
+      return (GetAlarmEventTypesProcessor) new MongooseGetAlarmEventTypesProcessor();
+    }
+
+    protected override GetAlarmHistoryProcessor<EwsAlarmEvent> CreateGetAlarmHistoryProcessor()
+    {
+      return (GetAlarmHistoryProcessor<EwsAlarmEvent>) new MongooseGetAlarmHistoryProcessor();
+    }
+
+    protected override GetContainerItemsProcessor CreateGetContainerItemsProcessor()
+    {
+      return (GetContainerItemsProcessor) new MongooseGetContainerItemsProcessor();
+    }
+
+    protected override GetEnumsProcessor CreateGetEnumsProcessor()
+    {
+      return (GetEnumsProcessor) new MongooseGetEnumsProcessor();
+    }
+
+    protected override GetHierarchicalInformationProcessor CreateGetHierarchicalInformationProcessor()
+    {
+      return (GetHierarchicalInformationProcessor) new MongooseGetHierarchicalInformationProcessor();
+    }
+
+    protected override GetHistoricalDataAggregationProcessor CreateGetHistoricalDataAggregationProcessor()
+    {
+      return (GetHistoricalDataAggregationProcessor) new MongooseGetHistoricalDataAggregationProcessor();
+    }
+
+    protected override GetHistoryProcessor<EwsHistoryRecord> CreateGetHistoryProcessor()
+    {
+      return (GetHistoryProcessor<EwsHistoryRecord>) new MongooseGetHistoryProcessor();
+    }
+
+    protected override GetItemsProcessor CreateGetItemsProcessor()
+    {
+      return (GetItemsProcessor) new MongooseGetItemsProcessor();
+    }
+
+    protected override GetNotificationProcessor<EwsNotificationItem> CreateGetNotificationProcessor()
+    {
+      return (GetNotificationProcessor<EwsNotificationItem>) new MongooseGetNotificationProcessor();
+    }
+
+    protected override GetSystemEventsProcessor CreateGetSystemEventsProcessor()
+    {
+      return (GetSystemEventsProcessor) new MongooseGetSystemEventsProcessor();
+    }
+
+    protected override GetUpdatedAlarmEventsProcessor<EwsAlarmEvent> CreateGetUpdatedAlarmEventsProcessor()
+    {
+      return (GetUpdatedAlarmEventsProcessor<EwsAlarmEvent>) new MongooseGetUpdatedAlarmEventsProcessor();
+    }
+
+    protected override GetSystemEventTypesProcessor CreateGetSystemEventTypesProcessor()
+    {
+      return (GetSystemEventTypesProcessor) new MongooseGetSystemEventTypesProcessor();
+    }
+
+    protected override GetValuesProcessor CreateGetValuesProcessor()
+    {
+      return (GetValuesProcessor) new MongooseGetValuesProcessor();
+    }
+
+    protected override GetWebServiceInformationProcessor CreateGetWebServiceInformationProcessor()
+    {
+      return (GetWebServiceInformationProcessor) new MongooseGetWebServiceInformationProcessor();
+    }
+
+    protected override RenewProcessor CreateRenewProcessor()
+    {
+      return (RenewProcessor) new MongooseRenewProcessor();
+    }
+
+    protected override SetValuesProcessor CreateSetValuesProcessor()
+    {
+      return (SetValuesProcessor) new MongooseSetValuesProcessor();
+    }
+
+    protected override SubscribeProcessor CreateSubscribeProcessor()
+    {
+      return (SubscribeProcessor) new MongooseSubscribeProcessor();
+    }
+
+    protected override UnforceValuesProcessor CreateUnforceValuesProcessor()
+    {
+      return (UnforceValuesProcessor) new MongooseUnforceValuesProcessor();
+    }
+
+    protected override UnsubscribeProcessor CreateUnsubscribeProcessor()
+    {
+      return (UnsubscribeProcessor) new MongooseUnsubscribeProcessor();
+    }
+  }
+}

@@ -1,0 +1,138 @@
+using System.Collections.Generic;
+using Ews.Common;
+using Ews.Common.Authentication;
+using SxL.Common;
+
+namespace Mongoose.Ews.Server.Data
+{
+    /// <summary>
+    /// Per-flag form of the digest hash algorithms a server accepts.
+    /// </summary>
+    public class EwsServerHashingAlgorithms : ITraversable
+    {
+
+        public bool Md5
+        {
+            get; set;
+        }
+
+        public bool Md5Session
+        {
+            get; set;
+        }
+
+        public bool Sha256
+        {
+            get; set;
+        }
+
+        public bool Sha256Session
+        {
+            get; set;
+        }
+
+        public bool Sha512
+        {
+            get; set;
+        }
+        public bool Sha512Session
+        {
+            get; set;
+        }
+
+        /// <summary>
+        /// The list follows a fixed order, MD5 to SHA512-sess, whatever order the flags were set
+        /// in.
+        /// </summary>
+        public List<HttpDigestHashAlgorithm> ToList()
+        {
+            var list = new List<HttpDigestHashAlgorithm>();
+            if (Md5)
+            {
+                list.Add(HttpDigestHashAlgorithm.MD5);
+            }
+            if (Md5Session)
+            {
+                list.Add(HttpDigestHashAlgorithm.MD5Session);
+            }
+            if (Sha256)
+            {
+                list.Add(HttpDigestHashAlgorithm.SHA256);
+            }
+            if (Sha256Session)
+            {
+                list.Add(HttpDigestHashAlgorithm.SHA256Session);
+            }
+            if (Sha512)
+            {
+                list.Add(HttpDigestHashAlgorithm.SHA512);
+            }
+            if (Sha512Session)
+            {
+                list.Add(HttpDigestHashAlgorithm.SHA512Session);
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// A null list yields all flags false; duplicate entries collapse to one flag.
+        /// </summary>
+        public static EwsServerHashingAlgorithms FromList(List<HttpDigestHashAlgorithm> listOfEnums) => new EwsServerHashingAlgorithms
+        {
+            Md5 = listOfEnums?.Contains(HttpDigestHashAlgorithm.MD5) ?? false,
+            Md5Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.MD5Session) ?? false,
+            Sha256 = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA256) ?? false,
+            Sha256Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA256Session) ?? false,
+            Sha512 = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA512) ?? false,
+            Sha512Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA512Session) ?? false
+        };
+
+        /// <summary>
+        /// Number of enabled algorithms, 0 to 6.
+        /// </summary>
+        public int Count()
+        {
+            var list = ToList();
+            return list.Count;
+        }
+
+        /// <summary>
+        /// Equal when all six flags match; GetHashCode is not overridden, so equal instances can
+        /// hash differently in sets and dictionaries.
+        /// </summary>
+        public override bool Equals(object obj)
+        {
+            var item = obj as EwsServerHashingAlgorithms;
+            if (item == null)
+            {
+                return false;
+            }
+            if (item.Md5 != Md5)
+            {
+                return false;
+            }
+            if (item.Md5Session != Md5Session)
+            {
+                return false;
+            }
+            if (item.Sha256 != Sha256)
+            {
+                return false;
+            }
+            if (item.Sha256Session != Sha256Session)
+            {
+                return false;
+            }
+            if (item.Sha512 != Sha512)
+            {
+                return false;
+            }
+            if (item.Sha512Session != Sha512Session)
+            {
+                return false;
+            }
+            return true;
+        }
+
+    }
+}

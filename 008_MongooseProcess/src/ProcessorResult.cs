@@ -1,0 +1,4 @@
+namespace Mongoose.Process
+{
+    public class ProcessorResult : ResultBase { }
+}
