@@ -11,22 +11,22 @@ namespace Ews.Client
         /// <summary>
         /// Resolves EwsType attribute to EwsContainerTypeEnum
         /// </summary>
-        public static EwsContainerTypeEnum GetContainerTypeEnum(this ContainerItemType item) => Enum.TryParse(item.Type, true, out EwsContainerTypeEnum result) ? result : EwsContainerTypeEnum.None;
+        public static EwsContainerTypeEnum GetContainerTypeEnum(this ContainerItemType item) => Enum.TryParse(item.Type, true, out EwsContainerTypeEnum result) ? result : EwsContainerTypeEnum.Undefined;
 
         /// <summary>
         /// Resolves EwsType attribute to EwsContainerTypeEnum
         /// </summary>
-        public static EwsContainerTypeEnum GetContainerTypeEnum(this ContainerItemSimpleType item) => Enum.TryParse(item.Type, true, out EwsContainerTypeEnum result) ? result : EwsContainerTypeEnum.None;
+        public static EwsContainerTypeEnum GetContainerTypeEnum(this ContainerItemSimpleType item) => Enum.TryParse(item.Type, true, out EwsContainerTypeEnum result) ? result : EwsContainerTypeEnum.Undefined;
 
         /// <summary>
         /// Resolves Alarm State attribute to EwsAlarmStateEnum
         /// </summary>
-        public static EwsAlarmStateEnum GetAlarmStateEnum(this IEwsHasAlarmStateAttribute item) => Enum.TryParse(item.GetEwsAlarmStateAttribute(), true, out EwsAlarmStateEnum result) ? result : EwsAlarmStateEnum.NoAlarm;
+        public static EwsAlarmStateEnum GetAlarmStateEnum(this IEwsHasAlarmStateAttribute item) => Enum.TryParse(item.GetEwsAlarmStateAttribute(), true, out EwsAlarmStateEnum result) ? result : EwsAlarmStateEnum.Normal;
 
         /// <summary>
         /// Resolves Acknowledgeable attribute to EwsAlarmAcknowledgeableEnum
         /// </summary>
-        public static EwsAlarmAcknowledgeableEnum GetAlarmAcknowledgeableEnum(this AlarmEventsType item) => Enum.TryParse(item.Acknowledgeable, true, out EwsAlarmAcknowledgeableEnum result) ? result : EwsAlarmAcknowledgeableEnum.False;
+        public static EwsAlarmAcknowledgeableEnum GetAlarmAcknowledgeableEnum(this AlarmEventsType item) => Enum.TryParse(item.Acknowledgeable, true, out EwsAlarmAcknowledgeableEnum result) ? result : EwsAlarmAcknowledgeableEnum.No;
 
         /// <summary>
         /// Resolves ValueType attribute to EwsValueTypeEnum
@@ -41,12 +41,12 @@ namespace Ews.Client
         /// <summary>
         /// Resolves Forceable attribute to EwsValueForceableEnum
         /// </summary>
-        public static EwsValueForceableEnum GetValueForceableEnum(this ValueItemType item) => Enum.TryParse(item.Forceable, true, out EwsValueForceableEnum result) ? result : EwsValueForceableEnum.False;
+        public static EwsValueForceableEnum GetValueForceableEnum(this ValueItemType item) => Enum.TryParse(item.Forceable, true, out EwsValueForceableEnum result) ? result : EwsValueForceableEnum.NotForceable;
 
         /// <summary>
         /// Resolves Writeable attribute to EwsValueWriteableEnum
         /// </summary>
-        public static EwsValueWriteableEnum GetValueWriteableEnum(this ValueItemType item) => Enum.TryParse(item.Writeable, true, out EwsValueWriteableEnum result) ? result : EwsValueWriteableEnum.False;
+        public static EwsValueWriteableEnum GetValueWriteableEnum(this ValueItemType item) => Enum.TryParse(item.Writeable, true, out EwsValueWriteableEnum result) ? result : EwsValueWriteableEnum.ReadOnly;
 
         /// <summary>
         /// Only requests of version 1.2.

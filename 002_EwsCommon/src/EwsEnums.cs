@@ -40,6 +40,10 @@ namespace Ews.Common
     /// PushEventing
     /// </summary>
     PushEventing,
+
+    Cyclic,
+
+    Exception,
   }
 
 
@@ -111,6 +115,10 @@ namespace Ews.Common
     /// duration
     /// </summary>
     Duration,
+
+    Enum,
+
+    Any,
   }
 
 
@@ -301,6 +309,12 @@ namespace Ews.Common
     /// Service
     /// </summary>
     Service,
+
+    Equipment,
+
+    ConceptualProduct,
+
+    Undefined,
   }
 
 
@@ -410,6 +424,14 @@ namespace Ews.Common
     /// Pull Eventing
     /// </summary>
     PullEventing,
+
+    BasicRead,
+
+    AdvancedRead,
+
+    BasicWrite,
+
+    AdvancedNotify,
   }
 
 

@@ -44,6 +44,10 @@ namespace Ews.Common
     SetValues,
     Subscribe,
     UnforceValues,
-    Unsubscribe
+    Unsubscribe,
+    GetAlarmAuditTrail,
+    CancelFile,
+    ConfigureFileTransfer,
+    GetFileTransferStatus
   }
 }

@@ -74,7 +74,7 @@ namespace Ews.Server.Contract.Processor
 			{
 				var tempResult = new ResultType();
 				tempResult.Id = id;
-				tempResult.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.AlarmAlreadyAcknowledged);
+				tempResult.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Already_Acknowledged);
 				tempResult.Success = false;
 				resultType = tempResult;
 				return true;
@@ -93,7 +93,7 @@ namespace Ews.Server.Contract.Processor
 			{
 				var tempResult = new ResultType();
 				tempResult.Id = id;
-				tempResult.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.AlarmNotAcknowledgable);
+				tempResult.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Not_Acknowledgeable);
 				tempResult.Success = false;
 				resultType = tempResult;
 				return false;

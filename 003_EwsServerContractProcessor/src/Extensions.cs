@@ -15,7 +15,7 @@ namespace Ews.Server.Contract.Processor
         {
             var resultType = new ResultType();
 		    resultType.Id = id;
-		    resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.DataTypeInconsistent);
+		    resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Value);
 		    resultType.Success = false;
             return resultType;
         }

@@ -73,7 +73,7 @@ namespace Ews.Server.Contract.Processor
 			{
 				var resultType = new ResultType();
 				resultType.Id = id;
-				resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.ItemNotForceable, id);
+				resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Not_Forceable, id);
 				resultType.Success = false;
 				result = resultType;
 			}

@@ -36,7 +36,7 @@ namespace Ews.Server.Contract.Processor
 				PriorityTo = ExtractPriorityParameter(innerRequest.GetAlarmEventsFilter.PriorityTo, 1000, 1000);
 				if ((PriorityFrom > PriorityTo) || (PriorityFrom < 0) || (PriorityTo > 1000))
 				{
-					throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidParameter);
+					throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
 				}
 				Types = innerRequest.GetAlarmEventsFilter.Types;
 				// An empty or null type list means no type filtering.

@@ -42,7 +42,7 @@ namespace Ews.Server.Contract.Processor
 				PriorityTo = ExtractPriorityParameter(innerRequest.GetAlarmHistoryFilter.PriorityTo, 1000, 1000);
 				if (PriorityFrom > PriorityTo)
 				{
-					throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidParameter);
+					throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
 				}
 
 				Types = innerRequest.GetAlarmHistoryFilter.Types;
@@ -62,7 +62,7 @@ namespace Ews.Server.Contract.Processor
 					}
 					if (TimeFrom > TimeTo)
 					{
-						throw MessageFactory.CreateFaultException(SoapFaultCodes.FromAfterTo);
+						throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Time);
 					}
 				}
 			}

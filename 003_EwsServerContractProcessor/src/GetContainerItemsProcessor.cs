@@ -28,7 +28,7 @@ namespace Ews.Server.Contract.Processor
 			// This call does not page, so any more-data reference is rejected.
 			if (!string.IsNullOrEmpty(innerRequest.GetMoreDataRef()))
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidMoreDataRef);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Reference);
 			}
 		}
 

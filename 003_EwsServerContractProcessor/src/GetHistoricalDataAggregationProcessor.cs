@@ -48,7 +48,7 @@ namespace Ews.Server.Contract.Processor
 				}
 				if (TimeFrom > TimeTo)
 				{
-					throw MessageFactory.CreateFaultException(SoapFaultCodes.FromAfterTo);
+					throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Time);
 				}
 			}
 
@@ -84,7 +84,7 @@ namespace Ews.Server.Contract.Processor
 			}
 			if (failed)
 			{
-				MessageFactory.CreateFaultException(SoapFaultCodes.ProgramErrorTypeMismatch);
+				MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
 			}
 		}
 

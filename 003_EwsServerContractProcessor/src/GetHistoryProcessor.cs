@@ -45,7 +45,7 @@ namespace Ews.Server.Contract.Processor
 				}
 				if (TimeFrom > TimeTo)
 				{
-					throw MessageFactory.CreateFaultException(SoapFaultCodes.FromAfterTo);
+					throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Time);
 				}
 			}
 		}

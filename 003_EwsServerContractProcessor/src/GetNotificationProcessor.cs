@@ -26,19 +26,19 @@ namespace Ews.Server.Contract.Processor
 			var innerRequest = request.GetNotificationRequest;
 			// first, get the subscription to check whether it exists and is active
 			var status = GetSubscriptionStatus(innerRequest.SubscriptionId);
-			if (status == EwsSubscriptionStatusEnum.NotFound)
+			if (status == EwsSubscriptionStatusEnum.Invalid)
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.SubscriptionNotFound);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Subscription);
 			}
 			if (status == EwsSubscriptionStatusEnum.Inactive)
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.InactiveSubscription);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Subscription);
 			}
 			// The notification id is checked together with the more-data reference, so a reference
 			// has to belong to this notification.
 			if (!IsValidNotificationAlternateId(innerRequest.NotificationId, innerRequest.MoreDataRef))
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.NotificationNotFoundId);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Notification_Id);
 			}
 		}
 	}

@@ -38,7 +38,7 @@ namespace Ews.Server.Contract.Processor
 			{
 				if (!IsValidId(id))
 				{
-					throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidId);
+					throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Id);
 				}
 				AssertUserHasAccess(id);
 			}
@@ -52,7 +52,7 @@ namespace Ews.Server.Contract.Processor
 			}
 			if (TimeFrom > TimeTo)
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.FromAfterTo);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Time);
 			}
 			// Missing priority bounds default to 0 and 1000. The "from" value must not exceed
 			// "to".
@@ -60,7 +60,7 @@ namespace Ews.Server.Contract.Processor
 			PriorityTo = ExtractPriorityParameter(innerRequest.GetSystemEventsFilter.PriorityTo, 1000, 1000);
 			if (PriorityFrom > PriorityTo)
 			{
-				throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidParameter);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
 			}
 			Types = innerRequest.GetSystemEventsFilter.Types;
 			// An empty or null type list means no type filtering.

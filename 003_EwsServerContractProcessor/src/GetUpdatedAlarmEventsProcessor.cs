@@ -39,7 +39,7 @@ namespace Ews.Server.Contract.Processor
                 // faults.
                 if (PriorityFrom > PriorityTo)
                 {
-                    throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidArgument);
+                    throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
                 }
 
                 Types = getUpdatedAlarmEventsRequest.GetUpdatedAlarmEventsFilter.Types;

@@ -42,7 +42,7 @@ namespace Ews.Server.Contract.Processor
         {
             // Version 1.1 clients must not see operations that only exist in 1.2; this list
             // matches IsMethodSupportedInRequestVersion and both must change together.
-            if (VersionOfRequest == EwsVersion.Version1_1)
+            if (VersionOfRequest == EwsVersion.Ews11)
             {
                 // Remove mutates the list returned by the provider, so if the provider hands out a
                 // shared list, a 1.1 request strips names for later callers too.

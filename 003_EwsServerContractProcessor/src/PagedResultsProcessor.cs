@@ -47,7 +47,7 @@ namespace Ews.Server.Contract.Processor
             var innerRequest = request.GetInnerRequest() as IPagedRequest;
             if (innerRequest == null)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.ProgramErrorTypeMismatch);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
             }
             AssertIsValidMoreDataRef(innerRequest.GetMoreDataRef());
         }
@@ -56,7 +56,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!IsValidMoreDataRef(moreDataRef))
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidMoreDataRef);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Reference);
             }
         }
 
@@ -83,7 +83,7 @@ namespace Ews.Server.Contract.Processor
             var innerRequest = request.GetInnerRequest() as IPagedRequest;
             if (innerResponse == null || innerRequest == null)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.ProgramErrorTypeMismatch);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
             }
 
             // get the next pageNo
@@ -108,7 +108,7 @@ namespace Ews.Server.Contract.Processor
 			// since, is rejected rather than returning an empty page.
 			if ((pageCount > 0) && (currentPage > pageCount))
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidMoreDataRef);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Reference);
             }
 
             var moreDataAvailable = currentPage < pageCount;

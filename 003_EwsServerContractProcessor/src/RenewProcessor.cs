@@ -21,11 +21,11 @@ namespace Ews.Server.Contract.Processor
             // A subscription that no longer exists or was ended by the server cannot be renewed;
             // any other status is accepted.
             var subscriptionStatus = GetSubscriptionStatus(renew.SubscriptionId);
-            if (subscriptionStatus == EwsSubscriptionStatusEnum.NoSuchObject)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidSubscriptionAlternateId);
+            if (subscriptionStatus == EwsSubscriptionStatusEnum.Invalid)
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Subscription);
 
-            if (subscriptionStatus == EwsSubscriptionStatusEnum.TerminatedByServer)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.TerminatedSubscription);
+            if (subscriptionStatus == EwsSubscriptionStatusEnum.Inactive)
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Subscription_Terminated);
 
             // Without an Expires value the provider default applies, and that default is still
             // checked against the maximum below.
@@ -42,13 +42,13 @@ namespace Ews.Server.Contract.Processor
                 catch
                 {
                     // Any parse failure, whatever its type, becomes an invalid expiration fault.
-                    throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidExpirationTime);
+                    throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Expiration);
                 }
             }
 
             // Only an upper limit is enforced; a zero or negative duration passes this check.
             if (Duration.TotalMinutes > InformationProvider.MaximumSubscriptionDurationInMinutes)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidExpirationTime);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Expiration);
         }
         
         protected abstract EwsSubscriptionStatusEnum GetSubscriptionStatus(string subscriptionAlternateId);

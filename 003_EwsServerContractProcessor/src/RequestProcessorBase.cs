@@ -121,7 +121,7 @@ namespace Ews.Server.Contract.Processor
             var principal = ClaimsPrincipal.Current;
             if (principal == null || !principal.Identity.IsAuthenticated)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InsufficientAccess);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Permission_Denied);
             }
 
             // The caller needs a claim named after the operation with the exact value "true"; a
@@ -130,7 +130,7 @@ namespace Ews.Server.Contract.Processor
 
             if (permission == null || permission.Value != "true")
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InsufficientAccess);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Permission_Denied);
             }
         }
         
@@ -138,7 +138,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!IsOperationSupported())
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.OperationNotSupported);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Not_Supported);
             }
         }
 
@@ -151,7 +151,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!IsValidRequest(request))
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidEwsRequest);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
             }
         }
 
@@ -167,7 +167,7 @@ namespace Ews.Server.Contract.Processor
             if (!IsMethodSupportedInRequestVersion()) return false;
 
             // Metadata requests are refused under version 1.1.
-            return VersionOfRequest != EwsVersion.Version1_1 || !(request.GetInnerRequest() is IMetadataRequest && ((IMetadataRequest) request.GetInnerRequest()).metadata);
+            return VersionOfRequest != EwsVersion.Ews11 || !(request.GetInnerRequest() is IMetadataRequest && ((IMetadataRequest) request.GetInnerRequest()).metadata);
         }
 
         protected bool IsMethodSupportedInRequestVersion()
@@ -186,7 +186,7 @@ namespace Ews.Server.Contract.Processor
                 case EwsMethodCall.Subscribe:
                 case EwsMethodCall.UnforceValues:
                 case EwsMethodCall.Unsubscribe:
-                    return VersionOfRequest == EwsVersion.Version1_2;
+                    return VersionOfRequest == EwsVersion.Ews12;
                 default:
                     return true;
             }
@@ -196,7 +196,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!InformationProvider.MetadataAllowed)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.MetadataNotSupported);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Metadata_Not_Supported);
             }
         }
         
@@ -204,7 +204,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!IsValidId(id))
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidValueIdentifier);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Id);
             }
         }
 
@@ -221,7 +221,7 @@ namespace Ews.Server.Contract.Processor
                 errorResultType = new ErrorResultType
                 {
                     Id = id,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.InsufficientAccess)
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Permission_Denied)
                 };
                 return false;
             }
@@ -230,7 +230,7 @@ namespace Ews.Server.Contract.Processor
                 errorResultType = new ErrorResultType
                 {
                     Id = id,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.InvalidValueIdentifier)
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Id)
                 };
                 return false;
             }
@@ -245,7 +245,7 @@ namespace Ews.Server.Contract.Processor
                 resultType = new ResultType
                 {
                     Id = id,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.InsufficientAccess),
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Permission_Denied),
                     Success = false
                 };
                 return false;
@@ -255,7 +255,7 @@ namespace Ews.Server.Contract.Processor
                 resultType = new ResultType
                 {
                     Id = id,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.InvalidValueIdentifier),
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Id),
                     Success = false
 
                 };
@@ -273,7 +273,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (!UserHasAccess(id))
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InsufficientAccess);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Permission_Denied);
             }
         }
 
@@ -289,7 +289,7 @@ namespace Ews.Server.Contract.Processor
         {
             if (idList == null || idList.Count == 0)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidValueIdentifiers);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Missing_Id_List);
             }
         }
 
@@ -311,7 +311,7 @@ namespace Ews.Server.Contract.Processor
 
             if (invalid)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidEventType);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_EventType);
             }
         }
 
@@ -332,7 +332,7 @@ namespace Ews.Server.Contract.Processor
                 return priority;
             }
 
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidArgument);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
         }
 
         protected EwsAggregationGroupEnum ExtractAggregationGroupParameter(string value)
@@ -343,7 +343,7 @@ namespace Ews.Server.Contract.Processor
                 return group;
             }
 
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidUnitsParameter);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Group);
         }
 
         protected EwsAggregationTypeEnum ExtractAggregationTypeParameter(string value)
@@ -354,7 +354,7 @@ namespace Ews.Server.Contract.Processor
                 return type;
             }
 
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidEventType);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_EventType);
         }
 
         protected EwsSubscriptionEventTypeEnum ExtractEventTypeParameter(string value)
@@ -365,7 +365,7 @@ namespace Ews.Server.Contract.Processor
                 return eventType;
             }
 
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidSubscribeEventModel);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_EventType);
         }
 
         protected EwsSubscriptionEventModeEnum ExtractEventModeParameter(string value)
@@ -379,16 +379,16 @@ namespace Ews.Server.Contract.Processor
                 return mode;
             }
 
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidModeParameter);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_EventMode);
         }
         protected EwsEventIdTypeModeEnum ExtractEventIdTypeMode(string value)
         {
-            var mode = EwsEventIdTypeModeEnum.Default;
+            var mode = EwsEventIdTypeModeEnum.ItemId;
             // Unlike the other parsers this one is case-sensitive and never faults; unknown text
             // falls back to Default.
             if (!string.IsNullOrEmpty(value) && !Enum.TryParse(value, out mode))
             {
-                mode = EwsEventIdTypeModeEnum.Default;
+                mode = EwsEventIdTypeModeEnum.ItemId;
             }
 
             return mode;
@@ -398,16 +398,16 @@ namespace Ews.Server.Contract.Processor
         {
             // A request without a version is treated as 1.1; any text other than "1.1" or "1.2"
             // faults.
-            if (string.IsNullOrEmpty(value)) return EwsVersion.Version1_1;
+            if (string.IsNullOrEmpty(value)) return EwsVersion.Ews11;
 
             switch (value)
             {
                 case "1.1":
-                    return EwsVersion.Version1_1;
+                    return EwsVersion.Ews11;
                 case "1.2":
-                    return EwsVersion.Version1_2;
+                    return EwsVersion.Ews12;
                 default:
-                    throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidEwsRequest);
+                    throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
             }
         }
 

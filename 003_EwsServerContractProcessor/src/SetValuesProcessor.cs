@@ -79,7 +79,7 @@ namespace Ews.Server.Contract.Processor
                 result = new ResultType
                 {
                     Id = id,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.ValueNotWritable, id),
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Read_Only, id),
                     Success = false
                 };
             }

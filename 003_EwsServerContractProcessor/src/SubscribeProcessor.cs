@@ -30,7 +30,7 @@ namespace Ews.Server.Contract.Processor
             // subscription.
             if (subscribe.Filter.Ids == null || subscribe.Filter.Ids.Id == null || subscribe.Filter.Ids.Id.Count == 0)
             {
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidValueIdentifiers);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Missing_Id_List);
             }
 
             foreach (var id in subscribe.Filter.Ids.Id)
@@ -52,7 +52,7 @@ namespace Ews.Server.Contract.Processor
 
                 if (PriorityFrom > PriorityTo)
                 {
-                    throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidArgument);
+                    throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Priority);
                 }
 
                 Types = subscribe.Filter.EventFilter.Types;
@@ -63,14 +63,14 @@ namespace Ews.Server.Contract.Processor
                     // types with any other event type faults.
                     switch (EventType)
                     {
-                        case EwsSubscriptionEventTypeEnum.Alarms:
+                        case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
                             AssertValidAlarmEventTypes(Types);
                             break;
-                        case EwsSubscriptionEventTypeEnum.SystemEvents:
+                        case EwsSubscriptionEventTypeEnum.SystemEventChanged:
                             AssertValidSystemEventTypes(Types);
                             break;
                         default:
-                            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidEventType);
+                            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_EventType);
                     }
                 }
             }
@@ -87,13 +87,13 @@ namespace Ews.Server.Contract.Processor
                 }
                 catch
                 {
-                    throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidExpirationTime);
+                    throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Expiration);
                 }
             }
 
             // Same lifetime rule as Renew: only exceeding the provider maximum is rejected.
             if (Duration.TotalMinutes > InformationProvider.MaximumSubscriptionDurationInMinutes)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidExpirationTime);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Expiration);
         }
 
         protected override bool IsValidRequest(SubscribeRequest request)

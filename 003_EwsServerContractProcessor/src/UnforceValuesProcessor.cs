@@ -55,7 +55,7 @@ namespace Ews.Server.Contract.Processor
                     resultType = new ResultType
                     {
                         Id = item,
-                        Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.UnforceValue),
+                        Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Unforced_Value),
                         Success = false
                     };
 

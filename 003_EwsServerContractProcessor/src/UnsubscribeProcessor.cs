@@ -19,11 +19,11 @@ namespace Ews.Server.Contract.Processor
             // unsubscribed.
             var subscriptionStatus = GetSubscriptionStatus(unsubscribe.SubscriptionId);
 
-            if (subscriptionStatus == EwsSubscriptionStatusEnum.NoSuchObject)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidSubscriptionAlternateId);
+            if (subscriptionStatus == EwsSubscriptionStatusEnum.Invalid)
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Subscription);
             
-            if (subscriptionStatus == EwsSubscriptionStatusEnum.TerminatedByServer)
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.TerminatedSubscription);
+            if (subscriptionStatus == EwsSubscriptionStatusEnum.Inactive)
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Subscription_Terminated);
         }
 
         /// <summary>

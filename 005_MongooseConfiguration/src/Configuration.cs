@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using Mongoose.Common;
 using Mongoose.Common.Attributes;
-using SelriRix.Common;
+using SxL.Common;
 using Newtonsoft.Json;
 
 namespace Mongoose.Configuration

@@ -221,6 +221,7 @@ namespace Mongoose.Configuration
                             if (!property.PropertyType.IsValueType)
                             {
                                 childEntity = Activator.CreateInstance(property.PropertyType);
+                                property.SetValue(entity, childEntity, null);
                             }
                             else
                             {

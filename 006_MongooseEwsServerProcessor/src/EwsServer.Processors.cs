@@ -17,7 +17,7 @@ namespace Mongoose.Ews.Server.Processor
     /// specified when the item has a LastModified value and the request is version 2, so version 1
     /// replies omit it.
     /// </summary>
-    public static ValueTypeStateful AsValueTypeStateful(this EwsValueItem item, EwsVersion version = EwsVersion.Version1)
+    public static ValueTypeStateful AsValueTypeStateful(this EwsValueItem item, EwsVersion version = EwsVersion.Ews11)
     {
       ValueTypeStateful valueTypeStateful = new ValueTypeStateful()
       {
@@ -26,12 +26,12 @@ namespace Mongoose.Ews.Server.Processor
         Value = AsEwsValue(item.Value, item.Type),
       };
       valueTypeStateful.TimeStamp = item.LastModified ?? DateTime.UtcNow;
-      valueTypeStateful.TimeStampSpecified = item.LastModified.HasValue && version == EwsVersion.Version2;
+      valueTypeStateful.TimeStampSpecified = item.LastModified.HasValue && version == EwsVersion.Ews12;
       valueTypeStateful.CompatabilityVersion = version;
       return valueTypeStateful;
     }
 
-    public static ValueItemTypeBase AsValueItemTypeBase(this EwsValueItem item, EwsVersion version = EwsVersion.Version1)
+    public static ValueItemTypeBase AsValueItemTypeBase(this EwsValueItem item, EwsVersion version = EwsVersion.Ews11)
     {
       return new ValueItemTypeBase()
       {
@@ -51,7 +51,7 @@ namespace Mongoose.Ews.Server.Processor
     /// Unlike AsValueItemTypeBase, this substitutes "none" when Unit is null, so a full value item
     /// always carries a unit string.
     /// </summary>
-    public static ValueItemType AsValueItemType(this EwsValueItem item, EwsVersion version = EwsVersion.Version1)
+    public static ValueItemType AsValueItemType(this EwsValueItem item, EwsVersion version = EwsVersion.Ews11)
     {
       return new ValueItemType()
       {
@@ -92,7 +92,7 @@ namespace Mongoose.Ews.Server.Processor
     /// The four child lists are always created, even when empty, so the contract never carries null
     /// collections. Children are converted one level deep as simple or base types.
     /// </summary>
-    public static ContainerItemType AsContainerItemType(this EwsContainerItem item, EwsVersion version = EwsVersion.Version1)
+    public static ContainerItemType AsContainerItemType(this EwsContainerItem item, EwsVersion version = EwsVersion.Ews11)
     {
       ContainerItemType containerItemType = new ContainerItemType()
       {
@@ -133,7 +133,7 @@ namespace Mongoose.Ews.Server.Processor
       return containerItemType;
     }
 
-    public static ContainerItemSimpleType AsContainerItemSimpleType(this EwsContainerItem item, EwsVersion version = EwsVersion.Version1)
+    public static ContainerItemSimpleType AsContainerItemSimpleType(this EwsContainerItem item, EwsVersion version = EwsVersion.Ews11)
     {
       return new ContainerItemSimpleType()
       {
@@ -147,7 +147,7 @@ namespace Mongoose.Ews.Server.Processor
     /// <summary>
     /// Each enum value is sent as the text of its underlying value.
     /// </summary>
-    public static EnumsType AsEnumsType(this EwsEnumItem item, EwsVersion version = EwsVersion.Version1)
+    public static EnumsType AsEnumsType(this EwsEnumItem item, EwsVersion version = EwsVersion.Ews11)
     {
       return new EnumsType()
       {
@@ -161,7 +161,7 @@ namespace Mongoose.Ews.Server.Processor
       };
     }
 
-    public static HistoryItemType AsHistoryItemType(this EwsHistoryItem item, EwsVersion version = EwsVersion.Version1)
+    public static HistoryItemType AsHistoryItemType(this EwsHistoryItem item, EwsVersion version = EwsVersion.Ews11)
     {
 
       return new HistoryItemType()
@@ -176,7 +176,7 @@ namespace Mongoose.Ews.Server.Processor
       };
     }
 
-    public static AlarmItemType AsAlarmItemType(this EwsAlarmItem item, EwsVersion version = EwsVersion.Version1)
+    public static AlarmItemType AsAlarmItemType(this EwsAlarmItem item, EwsVersion version = EwsVersion.Ews11)
     {
       return new AlarmItemType()
       {
@@ -193,7 +193,7 @@ namespace Mongoose.Ews.Server.Processor
     /// Source is dereferenced, so every alarm event must have a source. A missing Type gives an
     /// empty string.
     /// </summary>
-    public static AlarmEventsType AsAlarmEventsType(this EwsAlarmEvent item, EwsVersion version = EwsVersion.Version1)
+    public static AlarmEventsType AsAlarmEventsType(this EwsAlarmEvent item, EwsVersion version = EwsVersion.Ews11)
     {
       return new AlarmEventsType()
       {
@@ -285,7 +285,7 @@ namespace Mongoose.Ews.Server.Processor
               processor.DataAdapter.ModifyValueItemValue(processor.ValueItem, processor.ValueValidator.AsInteger, valueState);
               break;
             }
-          case EwsValueTypeEnum.TimeSpan:
+          case EwsValueTypeEnum.Duration:
             {
               processor.DataAdapter.ModifyValueItemValue(processor.ValueItem, processor.ValueValidator.AsTimeSpan, valueState);
               break;

@@ -71,12 +71,12 @@ namespace Mongoose.Ews.Server.Processor
             {
                 // Since there can be more than one alarm per source, we may need to acknowledge all of the alarm events for this source
                 DataAdapter.AcknowledgeAlarmItem(CurrentAlarmEvent.Source,null,CurrentAlarmEvent.Type,CurrentAlarmEvent.Priority);
-                msg = MessageFactory.GetStringForFaultException(SoapFaultCodes.SoapFaultSucceedingWithNote);
+                msg = MessageFactory.GetStringForFaultException(SoapFaultCodes.Successful);
             }
             catch (Exception ex)
             {
                 Logger.LogError(LogCategory.EwsServe, ex);
-                msg = MessageFactory.GetStringForFaultException(SoapFaultCodes.GenericEwsServerFault);
+                msg = MessageFactory.GetStringForFaultException(SoapFaultCodes.Operation_Failed);
                 isSuccess = false;
             }
 
@@ -121,7 +121,7 @@ namespace Mongoose.Ews.Server.Processor
             if (CurrentAlarmEvent == null)
                 return false;
 
-            if (CurrentAlarmEvent.State == EwsAlarmStateEnum.AcknowledgedSource)
+            if (CurrentAlarmEvent.State == EwsAlarmStateEnum.Acknowledged)
                 return true;
 
             // Check to see if there are newer alarm events also or if alarm event is in the past
@@ -130,7 +130,7 @@ namespace Mongoose.Ews.Server.Processor
 
             // Counts as acknowledged only when the source is acknowledged and exactly one newer
             // event exists.
-            return (CurrentAlarmEvent.Source.State == EwsAlarmStateEnum.AcknowledgedSource && length == 1);
+            return (CurrentAlarmEvent.Source.State == EwsAlarmStateEnum.Acknowledged && length == 1);
 
         }
 
@@ -140,7 +140,7 @@ namespace Mongoose.Ews.Server.Processor
             if (CurrentAlarmEvent == null)
                 return false;
 
-            if (CurrentAlarmEvent.Acknowledgeable == EwsAlarmAcknowledgeableEnum.AlarmNotAcknowledgeable)
+            if (CurrentAlarmEvent.Acknowledgeable == EwsAlarmAcknowledgeableEnum.No)
                 return false;
 
             // A stale event, one superseded by a later event on its source, cannot be

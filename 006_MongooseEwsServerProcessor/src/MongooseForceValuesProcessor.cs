@@ -93,7 +93,7 @@ namespace Mongoose.Ews.Server.Processor
     protected override bool IsForceable(string id)
     {
       // Only an explicit Yes allows forcing.
-      return ((IMongooseValueChangeProcessor) this).ValueItem.Forceable == EwsValueForceableEnum.Yes;
+      return ((IMongooseValueChangeProcessor) this).ValueItem.Forceable == EwsValueForceableEnum.Forceable;
     }
 
     protected override bool IsValidValue(string id, string value)

@@ -75,9 +75,9 @@ namespace Mongoose.Ews.Server.Processor
             // Get IQueryable of alarm items for states that are in alarm
             var states = new LinkedList<EwsAlarmStateEnum>(new List<EwsAlarmStateEnum>
             {
-                EwsAlarmStateEnum.UnacknowledgedAndActive,
-                EwsAlarmStateEnum.UnacknowledgedAndInactive,
-                EwsAlarmStateEnum.AcknowledgedSource
+                EwsAlarmStateEnum.Active,
+                EwsAlarmStateEnum.Reset,
+                EwsAlarmStateEnum.Acknowledged
             });
 
             var alarmItemIds = (from ai in DataAdapter.AlarmItems

@@ -66,7 +66,7 @@ namespace Mongoose.Ews.Server.Processor
                 {
                     AlternateId = rootContainerItemAlternateId,
                     Description = ewsServer.RootContainerItemDescription,
-                    Type = EwsContainerTypeEnum.Area,
+                    Type = EwsContainerTypeEnum.Folder,
                     Name = ewsServer.Name,
                     EwsServerId = ewsServer.Id,
                     Parent = null,
@@ -83,7 +83,7 @@ namespace Mongoose.Ews.Server.Processor
 
             // Version 1 requests have no ConceptualProduct type, so it is reported as Undefined.
             // This changes the loaded entity instance.
-            if (containerItem != null && VersionOfRequest == EwsVersion.Version1 && containerItem.Type == EwsContainerTypeEnum.ConceptualProduct)
+            if (containerItem != null && VersionOfRequest == EwsVersion.Ews11 && containerItem.Type == EwsContainerTypeEnum.ConceptualProduct)
             {
                 containerItem.Type = EwsContainerTypeEnum.Undefined;
             }

@@ -57,7 +57,7 @@ namespace Mongoose.Ews.Server.Processor
         protected override GetHistoricalDataAggregationResponse1 ProcessRequest_Subclass(GetHistoricalDataAggregationRequest1 request)
         {
             // The fault is thrown before any data is read, so the data adapter goes unused.
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.NotSupported);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Not_Supported);
         }
 
         protected override void Dispose(bool disposing)

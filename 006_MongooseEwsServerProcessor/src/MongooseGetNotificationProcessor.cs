@@ -117,7 +117,7 @@ namespace Mongoose.Ews.Server.Processor
             // an empty list.
             switch (this._subscription.Type)
             {
-                case EwsSubscriptionEventTypeEnum.Alarms:
+                case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
                     events.AlarmEvents = new ArrayOfAlarmEventType();
                     foreach (var ni in pageOfData.ToList())
                     {
@@ -128,12 +128,12 @@ namespace Mongoose.Ews.Server.Processor
                         {
                             // Alarm events here are always converted as version Ews1, whatever
                             // version the request used.
-                            events.AlarmEvents.AlarmEvent.Add(ae.AsAlarmEventsType(EwsVersion.Ews1));
+                            events.AlarmEvents.AlarmEvent.Add(ae.AsAlarmEventsType(EwsVersion.Ews11));
                         }
                     }
 
                     break;
-                case EwsSubscriptionEventTypeEnum.Hierarchy:
+                case EwsSubscriptionEventTypeEnum.HierarchyChanged:
                     events.HierarchyChangedEvents = new List<HierarchyChangedEventType>();
                     foreach (var ni in pageOfData.ToList())
                     {
@@ -146,10 +146,10 @@ namespace Mongoose.Ews.Server.Processor
                     }
 
                     break;
-                case EwsSubscriptionEventTypeEnum.System:
+                case EwsSubscriptionEventTypeEnum.SystemEventChanged:
                     events.SystemEvents = new List<SystemEventsType>();
                     break;
-                case EwsSubscriptionEventTypeEnum.Values:
+                case EwsSubscriptionEventTypeEnum.ValueItemChanged:
                     events.ValueChangedEvents = new List<ValueChangedEventType>();
                     foreach (var ni in pageOfData.ToList())
                     {
@@ -212,7 +212,7 @@ namespace Mongoose.Ews.Server.Processor
         {
             this._subscription = this.DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
             // An unknown subscription is reported as NotActive, and _subscription stays null.
-            return this._subscription == null ? EwsSubscriptionStatusEnum.NotActive : this._subscription.Status;
+            return this._subscription == null ? EwsSubscriptionStatusEnum.Invalid : this._subscription.Status;
         }
 
         protected override void Dispose(bool disposing)

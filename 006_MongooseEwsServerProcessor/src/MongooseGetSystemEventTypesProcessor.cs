@@ -60,7 +60,7 @@ namespace Mongoose.Ews.Server.Processor
         {
             // The fault is raised where the base class asks for the names, so no list is ever
             // returned.
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.NotSupported);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Not_Supported);
         }
 
         protected override void Dispose(bool disposing)

@@ -56,7 +56,7 @@ namespace Mongoose.Ews.Server.Processor
         {
             // The fault is thrown before any data is read, so the data adapter and cache go
             // unused.
-            throw MessageFactory.CreateFaultException(SoapFaultCodes.NotSupported);
+            throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Not_Supported);
         }
 
         protected override void Dispose(bool disposing)

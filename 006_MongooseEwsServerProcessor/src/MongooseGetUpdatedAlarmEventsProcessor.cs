@@ -80,7 +80,7 @@ namespace Mongoose.Ews.Server.Processor
             {
                 // Any parse failure is reported to the client as an invalid parameter instead of
                 // an internal error.
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidParameter);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Time);
             }
         }
 

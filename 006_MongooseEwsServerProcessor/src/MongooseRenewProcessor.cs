@@ -72,7 +72,7 @@ namespace Mongoose.Ews.Server.Processor
             catch (Exception e)
             {
                 Logger.LogError(LogCategory.EwsServe, e);
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.SubscriptionNotFound);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Subscription);
             }
         }
 
@@ -80,7 +80,7 @@ namespace Mongoose.Ews.Server.Processor
         {
             _subscription = DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
             // A missing subscription is reported as Unknown instead of null.
-            return _subscription?.Status ?? EwsSubscriptionStatusEnum.Unknown;
+            return _subscription?.Status ?? EwsSubscriptionStatusEnum.Invalid;
         }
 
         #region IDisposable

@@ -68,7 +68,7 @@ namespace Mongoose.Ews.Server.Processor
                 {
                     Id = item.Id,
                     Success = false,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.ValueIsErrored)
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Value)
                 };
             }
 
@@ -83,7 +83,7 @@ namespace Mongoose.Ews.Server.Processor
 
         protected override bool IsWriteable(string id)
         {
-            return ((IMongooseValueChangeProcessor) this).ValueItem.Writeable == EwsValueWriteableEnum.Yes;
+            return ((IMongooseValueChangeProcessor) this).ValueItem.Writeable == EwsValueWriteableEnum.Writeable;
         }
 
         protected override bool IsValidValue(string id, string value)

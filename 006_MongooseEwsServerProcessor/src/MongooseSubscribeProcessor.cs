@@ -107,10 +107,10 @@ namespace Mongoose.Ews.Server.Processor
 
             switch (IdType)
             {
-                case EwsEventIdTypeModeEnum.AlternateId:
+                case EwsEventIdTypeModeEnum.ItemId:
                     switch (EventType)
                     {
-                        case EwsSubscriptionEventTypeEnum.Alarm:
+                        case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
                             // One result is added per requested id, in request order, whether or
                             // not the id matched an alarm item.
                             ExtractEntityAndResultTypeByAlternateId(DataAdapter.AlarmItems, request.Subscribe.Filter.Ids.Id, dataList, resultTypeList);
@@ -118,7 +118,7 @@ namespace Mongoose.Ews.Server.Processor
                             // AlarmItems.
                             subscription = DataAdapter.AddAlarmSubscription(duration, dataList.Cast<EwsAlarmItem>().ToList(), PriorityFrom, PriorityTo, Types);
                             break;
-                        case EwsSubscriptionEventTypeEnum.Hierarchy:
+                        case EwsSubscriptionEventTypeEnum.HierarchyChanged:
                             // Hierarchy by alternate id looks the id up across the common data
                             // model instead of in one item table.
                             foreach (var alternateId in request.Subscribe.Filter.Ids.Id)
@@ -134,18 +134,18 @@ namespace Mongoose.Ews.Server.Processor
 
                             subscription = DataAdapter.AddHierarchySubscription(duration, dataList);
                             break;
-                        case EwsSubscriptionEventTypeEnum.Value:
+                        case EwsSubscriptionEventTypeEnum.ValueItemChanged:
                             ExtractEntityAndResultTypeByAlternateId(DataAdapter.ValueItems, request.Subscribe.Filter.Ids.Id, dataList, resultTypeList);
                             subscription = DataAdapter.AddValueSubscription(duration, dataList.Cast<EwsValueItem>().ToList());
                             break;
                         default:
-                            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidArgumentValue);
+                            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Value);
                     }
                     break;
                 case EwsEventIdTypeModeEnum.ContainerItemId:
                     switch (EventType)
                     {
-                        case EwsSubscriptionEventTypeEnum.Alarm:
+                        case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
                             // An id that is not a container yields a single failed result; a known
                             // container yields one result per alarm item directly under it and
                             // none for the container id itself, so an empty container adds no
@@ -164,7 +164,7 @@ namespace Mongoose.Ews.Server.Processor
 
                             subscription = DataAdapter.AddAlarmSubscription(duration, dataList.Cast<EwsAlarmItem>().ToList(), PriorityFrom, PriorityTo, Types);
                             break;
-                        case EwsSubscriptionEventTypeEnum.Hierarchy:
+                        case EwsSubscriptionEventTypeEnum.HierarchyChanged:
                             foreach (var ciId in request.Subscribe.Filter.Ids.Id)
                             {
                                 if (DataAdapter.ContainerItems.Any(x => x.AlternateId == ciId))
@@ -186,7 +186,7 @@ namespace Mongoose.Ews.Server.Processor
 
                             subscription = DataAdapter.AddHierarchySubscription(duration, dataList);
                             break;
-                        case EwsSubscriptionEventTypeEnum.Value:
+                        case EwsSubscriptionEventTypeEnum.ValueItemChanged:
                             foreach (var ciId in request.Subscribe.Filter.Ids.Id)
                             {
                                 if (DataAdapter.ContainerItems.Any(x => x.AlternateId == ciId))
@@ -202,7 +202,7 @@ namespace Mongoose.Ews.Server.Processor
                             subscription = DataAdapter.AddValueSubscription(duration, dataList.Cast<EwsValueItem>().ToList());
                             break;
                         default:
-                            throw MessageFactory.CreateFaultException(SoapFaultCodes.InvalidArgumentValue);
+                            throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Value);
                     }
                     // Any other id type leaves subscription null, and the lookup below would then
                     // throw a NullReferenceException.
@@ -217,7 +217,7 @@ namespace Mongoose.Ews.Server.Processor
             foreach (var resultType in resultTypeList.Where(resultType => resultType.Success && !subscriptionItems.Any(x => x.AlternateId == resultType.Id)))
             {
                 resultType.Success = false;
-                resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.ItemDoesNotExists);
+                resultType.Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Id);
             }
 
             return new SubscribeResponse1
@@ -328,7 +328,7 @@ namespace Mongoose.Ews.Server.Processor
                 return new ResultType
                 {
                     Id = alternateId,
-                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.ItemDoesNotExists),
+                    Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Invalid_Id),
                     Success = false
                 };
             }

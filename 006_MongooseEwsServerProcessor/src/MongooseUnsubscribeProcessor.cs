@@ -115,7 +115,7 @@ namespace Mongoose.Ews.Server.Processor
                 // Every failure is logged and reported to the client as the generic
                 // OperationFailed fault, so the original exception never reaches the caller.
                 Logger.LogError(LogCategory.EwsServe, ex);
-                throw MessageFactory.CreateFaultException(SoapFaultCodes.OperationFailed);
+                throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Failed);
             }
         }
         #endregion
@@ -129,7 +129,7 @@ namespace Mongoose.Ews.Server.Processor
         {
             _subscription = DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
             // An unknown id gives the None status and leaves _subscription null.
-            return _subscription?.Status ?? EwsSubscriptionStatusEnum.None;
+            return _subscription?.Status ?? EwsSubscriptionStatusEnum.Invalid;
         }
         #endregion
 

@@ -38,13 +38,13 @@ namespace Mongoose.Ews.Server.Data
             // Requires Notification and its Subscription to be loaded; otherwise this throws.
             switch (Notification.Subscription.Type)
             {
-                case EwsSubscriptionEventTypeEnum.AlarmEvent:
+                case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
                     return $"AlarmEvent {AlarmChanged.AlternateId}";
 
-                case EwsSubscriptionEventTypeEnum.Hierarchy:
+                case EwsSubscriptionEventTypeEnum.HierarchyChanged:
                     return $"Hierarchy for {HierarchyChanged.ItemType.ToString().SplitPascalCase()} {HierarchyChanged.AlternateId} changed at {HierarchyChanged.ChangedAt.ToLocalShortDateLongTime()}";
 
-                case EwsSubscriptionEventTypeEnum.ValueChange:
+                case EwsSubscriptionEventTypeEnum.ValueItemChanged:
                     return $"Value for {ValueChanged.AlternateId} changed at {ValueChanged.ChangedAt.ToLocalShortDateLongTime()}: Value={ValueChanged.Value} State={ValueChanged.State.ToString().SplitPascalCase()}";
             }
 

@@ -1179,7 +1179,7 @@ namespace Mongoose.Ews.Server.Data {
             alternateId,
             name,
             description,
-            EwsValueTypeEnum.Date, writeable, forceable, state, unit, parent, enumItem);
+            EwsValueTypeEnum.DateTime, writeable, forceable, state, unit, parent, enumItem);
       }
 
       public EwsValueItem AddValueItem(double? value, string alternateId, string name, string description,
@@ -1190,7 +1190,7 @@ namespace Mongoose.Ews.Server.Data {
             AddValueItem_Internal(
                value.HasValue
                   ? value.Value.ToString(EwsValueItemValueValidator.InvariantCulture)
-                  : null, alternateId, name, description, EwsValueTypeEnum.Real,
+                  : null, alternateId, name, description, EwsValueTypeEnum.Double,
                writeable, forceable, state, unit, parent, enumItem);
       }
 
@@ -1202,7 +1202,7 @@ namespace Mongoose.Ews.Server.Data {
             AddValueItem_Internal(
                value.HasValue
                   ? value.Value.ToString(EwsValueItemValueValidator.InvariantCulture)
-                  : null, alternateId, name, description, EwsValueTypeEnum.Int64,
+                  : null, alternateId, name, description, EwsValueTypeEnum.Long,
                writeable, forceable, state, unit, parent, enumItem);
       }
 
@@ -1244,7 +1244,7 @@ namespace Mongoose.Ews.Server.Data {
             type = EwsValueTypeEnum.Enum;
          }
 
-         if (forceable == EwsValueForceableEnum.NonForceable && state == EwsValueStateEnum.Forced) {
+         if (forceable == EwsValueForceableEnum.NotForceable && state == EwsValueStateEnum.Forced) {
             throw new ApplicationException(
                ReplaceTokens(EwsServerDataAdapterErrors.ValueItemNotForceable));
          }
@@ -1282,14 +1282,14 @@ namespace Mongoose.Ews.Server.Data {
 
       string GetDefaultValueForTypeAsString(EwsValueTypeEnum type) {
          switch (type) {
-            case EwsValueTypeEnum.Date:
+            case EwsValueTypeEnum.DateTime:
                return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).ToString(
                   EwsValueItemValueValidator.ValueItemDateFormat);
             case EwsValueTypeEnum.Boolean:
                return (false).ToString(EwsValueItemValueValidator.InvariantCulture);
-            case EwsValueTypeEnum.Real:
+            case EwsValueTypeEnum.Double:
                return (0d).ToString(EwsValueItemValueValidator.InvariantCulture);
-            case EwsValueTypeEnum.Int64:
+            case EwsValueTypeEnum.Long:
                return (0L).ToString(EwsValueItemValueValidator.InvariantCulture);
             case EwsValueTypeEnum.Enum:
                return (0).ToString(EwsValueItemValueValidator.InvariantCulture);
@@ -1340,8 +1340,8 @@ namespace Mongoose.Ews.Server.Data {
             toModify.Forceable = newForceable;
 
             if ((toModify.State == EwsValueStateEnum.Forced) &&
-                newForceable == EwsValueForceableEnum.NonForceable) {
-               toModify.State = EwsValueStateEnum.Regular;
+                newForceable == EwsValueForceableEnum.NotForceable) {
+               toModify.State = EwsValueStateEnum.Good;
                AddHistoryRecordsAsNeeded(toModify);
             }
 
@@ -1509,7 +1509,7 @@ namespace Mongoose.Ews.Server.Data {
          GenericValidator.AssertIsValidEnum(newState);
 
          if (toModify.State != newState) {
-            if (newState == EwsValueStateEnum.Forced && toModify.Forceable == EwsValueForceableEnum.NonForceable) {
+            if (newState == EwsValueStateEnum.Forced && toModify.Forceable == EwsValueForceableEnum.NotForceable) {
                throw new ApplicationException(ReplaceTokens(EwsServerDataAdapterErrors.ValueItemNotForceable));
             }
 
@@ -1582,7 +1582,7 @@ namespace Mongoose.Ews.Server.Data {
       public EwsValueItem ModifyValueItemValue(EwsValueItem toModify, DateTime? newValue,
                                                EwsValueStateEnum? newState = null) {
          AssertIsConnected();
-         if (toModify.Type != EwsValueTypeEnum.Date) {
+         if (toModify.Type != EwsValueTypeEnum.DateTime) {
             throw new ApplicationException(ReplaceTokens(EwsServerDataAdapterErrors.ValueItemValueNotConsistentWithType));
          }
 
@@ -1605,7 +1605,7 @@ namespace Mongoose.Ews.Server.Data {
       public EwsValueItem ModifyValueItemValue(EwsValueItem toModify, double? newValue,
                                                EwsValueStateEnum? newState = null) {
          AssertIsConnected();
-         if (toModify.Type != EwsValueTypeEnum.Real) {
+         if (toModify.Type != EwsValueTypeEnum.Double) {
             throw new ApplicationException(ReplaceTokens(EwsServerDataAdapterErrors.ValueItemValueNotConsistentWithType));
          }
 
@@ -1627,7 +1627,7 @@ namespace Mongoose.Ews.Server.Data {
       public EwsValueItem ModifyValueItemValue(EwsValueItem toModify, long? newValue,
                                                EwsValueStateEnum? newState = null) {
          AssertIsConnected();
-         if (toModify.Type != EwsValueTypeEnum.Int64) {
+         if (toModify.Type != EwsValueTypeEnum.Long) {
             throw new ApplicationException(ReplaceTokens(EwsServerDataAdapterErrors.ValueItemValueNotConsistentWithType));
          }
 
@@ -1711,7 +1711,7 @@ namespace Mongoose.Ews.Server.Data {
 
          if (toModify.Value != newValue || (newState.HasValue && toModify.State != newState.Value)) {
             if (newState.HasValue && newState.Value == EwsValueStateEnum.Forced &&
-                toModify.Forceable == EwsValueForceableEnum.NonForceable) {
+                toModify.Forceable == EwsValueForceableEnum.NotForceable) {
                throw new ApplicationException(
                   ReplaceTokens(EwsServerDataAdapterErrors.ValueItemNotForceable));
             }
@@ -1837,7 +1837,7 @@ namespace Mongoose.Ews.Server.Data {
 
          AssertNoCrossServerAccess(toModify);
 
-         toModify.State = EwsValueStateEnum.Regular;
+         toModify.State = EwsValueStateEnum.Good;
          AddHistoryRecordsAsNeeded(toModify);
 
          HandleDeferredCommit(ValueItemDb);
@@ -2243,7 +2243,7 @@ namespace Mongoose.Ews.Server.Data {
             Name = name,
             Description = description,
             Parent = parent,
-            State = EwsAlarmStateEnum.Clear,
+            State = EwsAlarmStateEnum.Normal,
             ValueItem = valueItem,
             TransitionModel = transitionModel,
             EwsServer = Server,
@@ -2389,7 +2389,7 @@ namespace Mongoose.Ews.Server.Data {
          EwsAlarmEvent lastEvent = AlarmEvents.OrderByDescending(x => x.TransitionDateTime).FirstOrDefault(
             x => x.Source.Id == toModify.Id);
 
-         EwsAlarmStateEnum newState = lastEvent?.State ?? EwsAlarmStateEnum.Clear;
+         EwsAlarmStateEnum newState = lastEvent?.State ?? EwsAlarmStateEnum.Normal;
          toModify.State = newState;
 
          HandleDeferredCommit(AlarmEventDb);
@@ -2407,59 +2407,59 @@ namespace Mongoose.Ews.Server.Data {
          Func<EwsAlarmItem, Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>> confirmTransition = item => {
             EwsAlarmStateEnum newState = EwsAlarmStateEnum.Acknowledged;
             switch (item.TransitionModel) {
-               case AlarmTransitionModel.RtoNAo:
+               case AlarmTransitionModel.Unrestricted:
                   if (newState == item.State) {
                      ModifyAlarmItemState_NotAllowed(item, newState);
                   }
 
                   break;
-               case AlarmTransitionModel.NtoRAo:
-                  if (item.State != EwsAlarmStateEnum.Raised) {
+               case AlarmTransitionModel.SimpleSystemAlarm:
+                  if (item.State != EwsAlarmStateEnum.Active) {
                      ModifyAlarmItemState_NotAllowed(item, newState);
                   }
 
-                  newState = EwsAlarmStateEnum.Clear;
+                  newState = EwsAlarmStateEnum.Normal;
                   break;
-               case AlarmTransitionModel.RtoNtoAo:
+               case AlarmTransitionModel.NoAcknowledgeRequired:
                   switch (item.State) {
                      case EwsAlarmStateEnum.Acknowledged:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
+                     case EwsAlarmStateEnum.Normal:
+                     case EwsAlarmStateEnum.Reset:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, newState);
                         break;
                   }
 
                   break;
-               case AlarmTransitionModel.RtoNlAo:
+               case AlarmTransitionModel.SimpleTransientAlarm:
                   switch (item.State) {
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
-                        newState = EwsAlarmStateEnum.Clear;
+                     case EwsAlarmStateEnum.Reset:
+                        newState = EwsAlarmStateEnum.Normal;
                         break;
                      case EwsAlarmStateEnum.Acknowledged:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
-                     case EwsAlarmStateEnum.Raised:
+                     case EwsAlarmStateEnum.Normal:
+                     case EwsAlarmStateEnum.Active:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, newState);
                         break;
                   }
 
                   break;
-               case AlarmTransitionModel.RtoNaAo:
-               case AlarmTransitionModel.RtoNeAo:
+               case AlarmTransitionModel.SingleAcknowledgeRequirement:
+               case AlarmTransitionModel.ExtendedAcknowledgeRequirement:
 
                   switch (item.State) {
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
-                        newState = EwsAlarmStateEnum.Clear;
+                     case EwsAlarmStateEnum.Reset:
+                        newState = EwsAlarmStateEnum.Normal;
                         break;
                      case EwsAlarmStateEnum.Acknowledged:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
+                     case EwsAlarmStateEnum.Normal:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, newState);
                         break;
@@ -2470,7 +2470,7 @@ namespace Mongoose.Ews.Server.Data {
                   throw new ApplicationException("Unhandled AlarmTransitionModel in DisableAlarmItem method.");
             }
 
-            return new Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>(newState, EwsAlarmAcknowledgeableEnum.NonAcknowledgeable);
+            return new Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>(newState, EwsAlarmAcknowledgeableEnum.No);
          };
 
          if (string.IsNullOrEmpty(message)) {
@@ -2514,15 +2514,15 @@ namespace Mongoose.Ews.Server.Data {
          AssertIsConnected();
          Func<EwsAlarmItem, Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>> confirmTransition = item => {
             EwsAlarmAcknowledgeableEnum acknowledgeable =
-               item.TransitionModel == AlarmTransitionModel.RtoNlAo
-                  ? EwsAlarmAcknowledgeableEnum.NonAcknowledgeable
-                  : EwsAlarmAcknowledgeableEnum.Acknowlegeable;
+               item.TransitionModel == AlarmTransitionModel.SimpleTransientAlarm
+                  ? EwsAlarmAcknowledgeableEnum.No
+                  : EwsAlarmAcknowledgeableEnum.Yes;
 
             if (item.State == EwsAlarmStateEnum.Disabled) {
-               ModifyAlarmItemState_NotAllowed(item, EwsAlarmStateEnum.Raised);
+               ModifyAlarmItemState_NotAllowed(item, EwsAlarmStateEnum.Active);
             }
 
-            return new Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>(EwsAlarmStateEnum.Raised,
+            return new Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>(EwsAlarmStateEnum.Active,
                                                                             acknowledgeable);
          };
          return ModifyAlarmItemState_Internal(toModify, confirmTransition, message, type, priority, occurrenceTime);
@@ -2561,14 +2561,14 @@ namespace Mongoose.Ews.Server.Data {
             }
 
             switch (item.TransitionModel) {
-               case AlarmTransitionModel.RtoNAo:
+               case AlarmTransitionModel.Unrestricted:
                   break;
-               case AlarmTransitionModel.NtoRAo:
-               case AlarmTransitionModel.RtoNtoAo:
-               case AlarmTransitionModel.RtoNlAo:
-               case AlarmTransitionModel.RtoNaAo:
-               case AlarmTransitionModel.RtoNeAo:
-                  if (item.State != EwsAlarmStateEnum.Clear) {
+               case AlarmTransitionModel.SimpleSystemAlarm:
+               case AlarmTransitionModel.NoAcknowledgeRequired:
+               case AlarmTransitionModel.SimpleTransientAlarm:
+               case AlarmTransitionModel.SingleAcknowledgeRequirement:
+               case AlarmTransitionModel.ExtendedAcknowledgeRequirement:
+                  if (item.State != EwsAlarmStateEnum.Normal) {
                      ModifyAlarmItemState_NotAllowed(item, EwsAlarmStateEnum.Disabled);
                   }
 
@@ -2612,81 +2612,81 @@ namespace Mongoose.Ews.Server.Data {
                                          DateTime occurrenceTime) {
          AssertIsConnected();
          Func<EwsAlarmItem, Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>> confirmTransition = item => {
-            var resetState = EwsAlarmStateEnum.UnacknowledgedCleared;
-            EwsAlarmAcknowledgeableEnum acknowledgeable = EwsAlarmAcknowledgeableEnum.NonAcknowledgeable;
+            var resetState = EwsAlarmStateEnum.Reset;
+            EwsAlarmAcknowledgeableEnum acknowledgeable = EwsAlarmAcknowledgeableEnum.No;
 
             switch (item.TransitionModel) {
-               case AlarmTransitionModel.RtoNAo:
+               case AlarmTransitionModel.Unrestricted:
                      //Not defined by OPC-UA-A9 or EWS... other transitions lose the ACKNOWLEDGED state on RESET
-                  acknowledgeable = EwsAlarmAcknowledgeableEnum.Acknowlegeable;
+                  acknowledgeable = EwsAlarmAcknowledgeableEnum.Yes;
                   break;
-               case AlarmTransitionModel.NtoRAo:
+               case AlarmTransitionModel.SimpleSystemAlarm:
                   //Not defined by OPC-UA-A9 or EWS
                   ModifyAlarmItemState_NotAllowed(item, resetState);
                   break;
-               case AlarmTransitionModel.RtoNtoAo:
+               case AlarmTransitionModel.NoAcknowledgeRequired:
                   switch (item.State) {
-                     case EwsAlarmStateEnum.Raised:
+                     case EwsAlarmStateEnum.Active:
                      case EwsAlarmStateEnum.Acknowledged:
-                        resetState = EwsAlarmStateEnum.Clear;
+                        resetState = EwsAlarmStateEnum.Normal;
                         break;
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
+                     case EwsAlarmStateEnum.Reset:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
+                     case EwsAlarmStateEnum.Normal:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, resetState);
                         break;
                   }
 
                   break;
-               case AlarmTransitionModel.RtoNlAo:
+               case AlarmTransitionModel.SimpleTransientAlarm:
                   switch (item.State) {
-                     case EwsAlarmStateEnum.Raised:
-                        resetState = EwsAlarmStateEnum.UnacknowledgedCleared;
-                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Acknowlegeable;
+                     case EwsAlarmStateEnum.Active:
+                        resetState = EwsAlarmStateEnum.Reset;
+                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Yes;
                         break;
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
+                     case EwsAlarmStateEnum.Reset:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
                      case EwsAlarmStateEnum.Acknowledged:
-                     case EwsAlarmStateEnum.Clear:
+                     case EwsAlarmStateEnum.Normal:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, resetState);
                         break;
                   }
 
                   break;
-               case AlarmTransitionModel.RtoNaAo:
+               case AlarmTransitionModel.SingleAcknowledgeRequirement:
                   switch (item.State) {
                      case EwsAlarmStateEnum.Acknowledged:
-                        resetState = EwsAlarmStateEnum.Clear;
+                        resetState = EwsAlarmStateEnum.Normal;
                         break;
-                     case EwsAlarmStateEnum.Raised:
-                        resetState = EwsAlarmStateEnum.UnacknowledgedCleared;
-                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Acknowlegeable;
+                     case EwsAlarmStateEnum.Active:
+                        resetState = EwsAlarmStateEnum.Reset;
+                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Yes;
                         break;
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
+                     case EwsAlarmStateEnum.Reset:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
+                     case EwsAlarmStateEnum.Normal:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, resetState);
                         break;
                   }
 
                   break;
-               case AlarmTransitionModel.RtoNeAo:
+               case AlarmTransitionModel.ExtendedAcknowledgeRequirement:
                   switch (item.State) {
-                     case EwsAlarmStateEnum.Raised:
+                     case EwsAlarmStateEnum.Active:
                      case EwsAlarmStateEnum.Acknowledged:
-                        resetState = EwsAlarmStateEnum.UnacknowledgedCleared;
-                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Acknowlegeable;
+                        resetState = EwsAlarmStateEnum.Reset;
+                        acknowledgeable = EwsAlarmAcknowledgeableEnum.Yes;
                         break;
-                     case EwsAlarmStateEnum.UnacknowledgedCleared:
+                     case EwsAlarmStateEnum.Reset:
                         ModifyAlarmItemState_NotAllowed(item);
                         break;
-                     case EwsAlarmStateEnum.Clear:
+                     case EwsAlarmStateEnum.Normal:
                      case EwsAlarmStateEnum.Disabled:
                         ModifyAlarmItemState_NotAllowed(item, resetState);
                         break;
@@ -2737,7 +2737,7 @@ namespace Mongoose.Ews.Server.Data {
          //assert that these are valid enum values...
          GenericValidator.AssertIsValidEnum(newValue);
          GenericValidator.AssertIsValidEnum(acknowledgeable);
-         AssertNotAllowed(toModify.TransitionModel != AlarmTransitionModel.RtoNAo);
+         AssertNotAllowed(toModify.TransitionModel != AlarmTransitionModel.Unrestricted);
 
          //model logic here is basically a no-op... at the API/HMEINT layer is where the transition state logic should be implemented
          Func<EwsAlarmItem, Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>> confirmTransition = item => {
@@ -2776,7 +2776,7 @@ namespace Mongoose.Ews.Server.Data {
             Acknowledgeable = transitionState.Item2,
             //In side EWS land, an alarm transition to Raised uses the transition date time
             //as the time that the alarm originally occured
-            OccurrenceDateTime = (transitionState.Item1 == EwsAlarmStateEnum.Raised
+            OccurrenceDateTime = (transitionState.Item1 == EwsAlarmStateEnum.Active
                                      ? occurrenceTime
                                      : InferOccurrenceTime(toModify.Id, occurrenceTime)),
             TransitionDateTime = occurrenceTime,
@@ -2799,7 +2799,7 @@ namespace Mongoose.Ews.Server.Data {
          EwsAlarmEvent lastRaisedEvent =
             AlarmEvents.Where(x => x.Source.Id == alarmItemId).OrderByDescending(x => x
                .TransitionDateTime)
-                       .FirstOrDefault(x => x.State == EwsAlarmStateEnum.Raised);
+                       .FirstOrDefault(x => x.State == EwsAlarmStateEnum.Active);
 
          return lastRaisedEvent != null ? lastRaisedEvent.OccurrenceDateTime : now;
       }
@@ -2987,7 +2987,7 @@ namespace Mongoose.Ews.Server.Data {
             IncludeMetadata = false,
             Status = EwsSubscriptionStatusEnum.Active,
             Mode = EwsSubscriptionEventModeEnum.Exception,
-            Type = EwsSubscriptionEventTypeEnum.Value
+            Type = EwsSubscriptionEventTypeEnum.ValueItemChanged
          };
 
          SubscriptionDb.Add(subscription);
@@ -2996,7 +2996,7 @@ namespace Mongoose.Ews.Server.Data {
             var item = new EwsSubscriptionItem {
                EwsServer = Server,
                AlternateId = valueItem.AlternateId,
-               AlternateIdType = EwsDataModelTypeEnum.Value,
+               AlternateIdType = EwsDataModelTypeEnum.ValueItem,
                Subscription = subscription
             };
 
@@ -3045,7 +3045,7 @@ namespace Mongoose.Ews.Server.Data {
             Types = eventTypes,
             Status = EwsSubscriptionStatusEnum.Active,
             Mode = EwsSubscriptionEventModeEnum.Exception,
-            Type = EwsSubscriptionEventTypeEnum.Alarm
+            Type = EwsSubscriptionEventTypeEnum.AlarmEventChanged
          };
 
          SubscriptionDb.Add(subscription);
@@ -3081,7 +3081,7 @@ namespace Mongoose.Ews.Server.Data {
             IncludeMetadata = false,
             Status = EwsSubscriptionStatusEnum.Active,
             Mode = EwsSubscriptionEventModeEnum.Exception,
-            Type = EwsSubscriptionEventTypeEnum.Hierarchy
+            Type = EwsSubscriptionEventTypeEnum.HierarchyChanged
          };
 
          SubscriptionDb.Add(subscription);
@@ -3148,7 +3148,7 @@ namespace Mongoose.Ews.Server.Data {
          AssertSubscriptionIsActive(toModify);
          AutoExpireSubscription(toModify);
 
-         toModify.Status = EwsSubscriptionStatusEnum.Expired;
+         toModify.Status = EwsSubscriptionStatusEnum.Inactive;
          HandleDeferredCommit(SubscriptionDb);
 
          return toModify;
@@ -3164,7 +3164,7 @@ namespace Mongoose.Ews.Server.Data {
          foreach (EwsSubscription subscription in subscriptionsToUpdate) {
             //if the expiration time has come and gone, set the service state to expired
             if (subscription.ExpiresOn < DateTime.UtcNow) {
-               subscription.Status = EwsSubscriptionStatusEnum.Expired;
+               subscription.Status = EwsSubscriptionStatusEnum.Inactive;
                HandleDeferredCommit(SubscriptionDb);
             }
          }
@@ -3312,11 +3312,11 @@ namespace Mongoose.Ews.Server.Data {
             SubscriptionItems.Where(x => x.SubscriptionId == subscription.Id).ToList();
 
          switch (subscription.Type) {
-            case EwsSubscriptionEventTypeEnum.Alarm: {
+            case EwsSubscriptionEventTypeEnum.AlarmEventChanged: {
                foreach (EwsSubscriptionItem si in subscribedItems) {
                   EwsAlarmItem alarm =
                      AlarmItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
-                  if (alarm != null && subscription.Type == EwsSubscriptionEventTypeEnum.Alarm) {
+                  if (alarm != null && subscription.Type == EwsSubscriptionEventTypeEnum.AlarmEventChanged) {
                      //get all active alarm events for this supbscription based on the last notification
                      //timestamp and add collectively to the EwsNotificationItem list as AlarmChanged notifications.
                      foreach (EwsAlarmEvent evt in
@@ -3341,24 +3341,24 @@ namespace Mongoose.Ews.Server.Data {
                }
             }
                break;
-            case EwsSubscriptionEventTypeEnum.Hierarchy: {
+            case EwsSubscriptionEventTypeEnum.HierarchyChanged: {
                foreach (EwsSubscriptionItem si in subscribedItems) {
                   EwsCommonDataItem<int> item = null;
 
                   switch (si.AlternateIdType) {
-                     case EwsDataModelTypeEnum.Alarm:
+                     case EwsDataModelTypeEnum.AlarmItem:
                         item = AlarmItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
                         break;
-                     case EwsDataModelTypeEnum.Container:
+                     case EwsDataModelTypeEnum.ContainerItem:
                         item = ContainerItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
                         break;
-                     case EwsDataModelTypeEnum.Enum:
+                     case EwsDataModelTypeEnum.EnumItem:
                         item = EnumItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
                         break;
-                     case EwsDataModelTypeEnum.History:
+                     case EwsDataModelTypeEnum.HistoryItem:
                         item = HistoryItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
                         break;
-                     case EwsDataModelTypeEnum.Value:
+                     case EwsDataModelTypeEnum.ValueItem:
                         item = ValueItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
                         break;
                      default:
@@ -3381,7 +3381,7 @@ namespace Mongoose.Ews.Server.Data {
                }
             }
                break;
-            case EwsSubscriptionEventTypeEnum.Value: {
+            case EwsSubscriptionEventTypeEnum.ValueItemChanged: {
                foreach (EwsSubscriptionItem si in subscribedItems) {
                   EwsValueItem item = ValueItems.FirstOrDefault(x => x.AlternateId == si.AlternateId);
 
@@ -3402,7 +3402,7 @@ namespace Mongoose.Ews.Server.Data {
                }
             }
                break;
-            case EwsSubscriptionEventTypeEnum.SystemEvent:
+            case EwsSubscriptionEventTypeEnum.SystemEventChanged:
                break;
             default:
                throw new NotImplementedException("Unhandled EwsSubscriptionEventTypeEnum value encountered");
@@ -3421,7 +3421,7 @@ namespace Mongoose.Ews.Server.Data {
 
       void AutoExpireSubscription(EwsSubscription subsription) {
          if (subsription.ExpiresOn < DateTime.UtcNow) {
-            subsription.Status = EwsSubscriptionStatusEnum.Expired;
+            subsription.Status = EwsSubscriptionStatusEnum.Inactive;
             SubscriptionDb.Save();
             AssertSubscriptionIsActive(subsription);
          }
@@ -3441,40 +3441,40 @@ namespace Mongoose.Ews.Server.Data {
          EwsValueItem valueItem = ValueItems.FirstOrDefault(x => x.AlternateId == alternateId);
 
          if (valueItem != null) {
-            itemType = EwsDataModelTypeEnum.Value;
+            itemType = EwsDataModelTypeEnum.ValueItem;
             return valueItem;
          }
 
          EwsContainerItem containerItem = ContainerItems.FirstOrDefault(x => x.AlternateId == alternateId);
 
          if (containerItem != null) {
-            itemType = EwsDataModelTypeEnum.Container;
+            itemType = EwsDataModelTypeEnum.ContainerItem;
             return containerItem;
          }
 
          EwsAlarmItem alarmItem = AlarmItems.FirstOrDefault(x => x.AlternateId == alternateId);
 
          if (alarmItem != null) {
-            itemType = EwsDataModelTypeEnum.Alarm;
+            itemType = EwsDataModelTypeEnum.AlarmItem;
             return alarmItem;
          }
 
          EwsHistoryItem historyItem = HistoryItems.FirstOrDefault(x => x.AlternateId == alternateId);
 
          if (historyItem != null) {
-            itemType = EwsDataModelTypeEnum.History;
+            itemType = EwsDataModelTypeEnum.HistoryItem;
             return historyItem;
          }
 
          EwsEnumItem enumItem = EnumItems.FirstOrDefault(x => x.AlternateId == alternateId);
 
          if (enumItem != null) {
-            itemType = EwsDataModelTypeEnum.Enum;
+            itemType = EwsDataModelTypeEnum.EnumItem;
             return enumItem;
          }
 
          //no item was found, so return null
-         itemType = EwsDataModelTypeEnum.Container;
+         itemType = EwsDataModelTypeEnum.ContainerItem;
          return null;
       }
 

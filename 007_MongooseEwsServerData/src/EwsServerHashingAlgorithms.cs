@@ -49,27 +49,27 @@ namespace Mongoose.Ews.Server.Data
             var list = new List<HttpDigestHashAlgorithm>();
             if (Md5)
             {
-                list.Add(HttpDigestHashAlgorithm.MD5);
+                list.Add(HttpDigestHashAlgorithm.Md5);
             }
             if (Md5Session)
             {
-                list.Add(HttpDigestHashAlgorithm.MD5Session);
+                list.Add(HttpDigestHashAlgorithm.Md5Session);
             }
             if (Sha256)
             {
-                list.Add(HttpDigestHashAlgorithm.SHA256);
+                list.Add(HttpDigestHashAlgorithm.Sha256);
             }
             if (Sha256Session)
             {
-                list.Add(HttpDigestHashAlgorithm.SHA256Session);
+                list.Add(HttpDigestHashAlgorithm.Sha256Session);
             }
             if (Sha512)
             {
-                list.Add(HttpDigestHashAlgorithm.SHA512);
+                list.Add(HttpDigestHashAlgorithm.Sha512);
             }
             if (Sha512Session)
             {
-                list.Add(HttpDigestHashAlgorithm.SHA512Session);
+                list.Add(HttpDigestHashAlgorithm.Sha512Session);
             }
             return list;
         }
@@ -79,12 +79,12 @@ namespace Mongoose.Ews.Server.Data
         /// </summary>
         public static EwsServerHashingAlgorithms FromList(List<HttpDigestHashAlgorithm> listOfEnums) => new EwsServerHashingAlgorithms
         {
-            Md5 = listOfEnums?.Contains(HttpDigestHashAlgorithm.MD5) ?? false,
-            Md5Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.MD5Session) ?? false,
-            Sha256 = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA256) ?? false,
-            Sha256Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA256Session) ?? false,
-            Sha512 = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA512) ?? false,
-            Sha512Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.SHA512Session) ?? false
+            Md5 = listOfEnums?.Contains(HttpDigestHashAlgorithm.Md5) ?? false,
+            Md5Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.Md5Session) ?? false,
+            Sha256 = listOfEnums?.Contains(HttpDigestHashAlgorithm.Sha256) ?? false,
+            Sha256Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.Sha256Session) ?? false,
+            Sha512 = listOfEnums?.Contains(HttpDigestHashAlgorithm.Sha512) ?? false,
+            Sha512Session = listOfEnums?.Contains(HttpDigestHashAlgorithm.Sha512Session) ?? false
         };
 
         /// <summary>

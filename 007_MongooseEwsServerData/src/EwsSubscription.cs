@@ -67,7 +67,7 @@ namespace Mongoose.Ews.Server.Data
         /// </summary>
         public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            if ((Type == EwsSubscriptionEventTypeEnum.Priority) && ((PriorityFrom ?? 0) > (PriorityTo ?? 0)))
+            if ((Type == EwsSubscriptionEventTypeEnum.AlarmEventChanged) && ((PriorityFrom ?? 0) > (PriorityTo ?? 0)))
                 yield return new ValidationResult(EwsServerDataAdapterErrors.InvalidPriorityRange);
             // A null result is always yielded last, so callers that enumerate the results see it.
             yield return null;

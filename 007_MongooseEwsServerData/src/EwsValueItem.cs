@@ -64,13 +64,13 @@ namespace Mongoose.Ews.Server.Data
                     return typeof(DateTime);
                 case EwsValueTypeEnum.Double:
                     return typeof(double);
-                case EwsValueTypeEnum.Int32:
+                case EwsValueTypeEnum.Integer:
                     return typeof(int);
-                case EwsValueTypeEnum.Int64:
+                case EwsValueTypeEnum.Long:
                     return typeof(long);
                 case EwsValueTypeEnum.String:
                     return typeof(string);
-                case EwsValueTypeEnum.TimeSpan:
+                case EwsValueTypeEnum.Duration:
                     return typeof(TimeSpan);
             }
             throw new NotImplementedException($"Unhandled {nameof(EwsValueTypeEnum)} enumeration in {nameof(EwsValueItem)}.{nameof(GetTypeOfValue)}");
@@ -86,9 +86,9 @@ namespace Mongoose.Ews.Server.Data
             {
                 case EwsValueTypeEnum.String:
                     return Value;
-                case EwsValueTypeEnum.Int32:
+                case EwsValueTypeEnum.Integer:
                     return int.TryParse(Value, out int intValue) ? intValue : 0;
-                case EwsValueTypeEnum.Int64:
+                case EwsValueTypeEnum.Long:
                     return long.TryParse(Value, out long longValue) ? longValue : 0L;
                 case EwsValueTypeEnum.Double:
                     // The fallback 0f is boxed as float, not double, so callers casting the result
@@ -108,7 +108,7 @@ namespace Mongoose.Ews.Server.Data
                             return optionValue == 1;
                         return false;
                     }
-                case EwsValueTypeEnum.TimeSpan:
+                case EwsValueTypeEnum.Duration:
                     {
                         var timeOfDay = new TimeSpan();
                         // If conversion fails the zero TimeSpan is returned.
@@ -119,7 +119,7 @@ namespace Mongoose.Ews.Server.Data
             throw new NotImplementedException($"Unhandled {nameof(EwsValueTypeEnum)} enumeration in {nameof(EwsValueItem)}.{nameof(GetValue)}");
         }
 
-        public override EwsDataModelTypeEnum DataModelType => EwsDataModelTypeEnum.Value;
+        public override EwsDataModelTypeEnum DataModelType => EwsDataModelTypeEnum.ValueItem;
 
         public override string ToString() => Name;
     }

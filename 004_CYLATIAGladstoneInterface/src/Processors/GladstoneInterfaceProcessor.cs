@@ -268,7 +268,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                             }
                             else
                             {
-                                var newObj = DataAdapter.AddValueItem(TimeStampAltId, TimeStampName, TimeStampDescription, Ews.Common.EwsValueTypeEnum.DateTime, Ews.Common.EwsValueWriteableEnum.ReadOnly, Ews.Common.EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Ok);
+                                var newObj = DataAdapter.AddValueItem(TimeStampAltId, TimeStampName, TimeStampDescription, Ews.Common.EwsValueTypeEnum.DateTime, Ews.Common.EwsValueWriteableEnum.ReadOnly, Ews.Common.EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good);
                                 DataAdapter.ModifyValueItemValue(newObj, DateTime.Now.AddHours(EpochSboTimeDifference.Hours));
                             }
                         }
@@ -314,13 +314,13 @@ namespace CYLATIA.GladstoneInterface.Processors
             // The value item ids are built from the folder's alternate id. The lookups elsewhere
             // find these items by parent alternate id and Name, so those names must stay in step
             // with the constants.
-            var actGroupIdObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/GroupId", GroupId, "Activity Group Id", EwsValueTypeEnum.String, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Ok, "", gfolder);
+            var actGroupIdObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/GroupId", GroupId, "Activity Group Id", EwsValueTypeEnum.String, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "", gfolder);
             DataAdapter.ModifyValueItemValue(actGroupIdObj, actGroupId);
-            var inuseObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/InUse", InUse, "Room in Use", EwsValueTypeEnum.Bool, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Ok, "", gfolder);
+            var inuseObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/InUse", InUse, "Room in Use", EwsValueTypeEnum.Boolean, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "", gfolder);
             DataAdapter.ModifyValueItemValue(inuseObj, inuse);
-            var startObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/StartTime", StartTime, "Start Date Time", EwsValueTypeEnum.DateTime, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Ok, "", gfolder);
+            var startObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/StartTime", StartTime, "Start Date Time", EwsValueTypeEnum.DateTime, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "", gfolder);
             DataAdapter.ModifyValueItemValue(startObj, start);
-            var endObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/EndTime", EndTime, "End Date Time", EwsValueTypeEnum.DateTime, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Ok, "", gfolder);
+            var endObj = DataAdapter.AddValueItem(gfolder.AlternateId + "/EndTime", EndTime, "End Date Time", EwsValueTypeEnum.DateTime, EwsValueWriteableEnum.ReadOnly, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "", gfolder);
             DataAdapter.ModifyValueItemValue(endObj, end);
         }
 
@@ -413,7 +413,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                     // A new room container's alternate id is "Gladstone/Room <ProductID>", while
                     // GroupExists looks rooms up by Name, which is the ProductID. The two have to
                     // stay consistent.
-                    _gfolder = DataAdapter.AddContainerItem(gId, room.ProductID, "Room Object", EwsContainerTypeEnum.Normal);
+                    _gfolder = DataAdapter.AddContainerItem(gId, room.ProductID, "Room Object", EwsContainerTypeEnum.Folder);
                     var datetimeStart = System.DateTime.UtcNow;
                     // New rooms start as not in use with "No Group", and start and end both set to
                     // the current UTC time. The booking loop below may overwrite them straight

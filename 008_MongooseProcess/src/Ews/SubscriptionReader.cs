@@ -72,7 +72,7 @@ namespace Mongoose.Process.Ews
 		[Tooltip("Sets the requested expiration in minutes for the the Subscription.")]
 		public int ExpirationInMinutes { get; set; } = 30;
 
-		[DefaultValue(EwsEventIdTypeModeEnum.Items)]
+		[DefaultValue(EwsEventIdTypeModeEnum.ItemId)]
 		[Tooltip("The EventIdType that the list of Ids represent (Items, or ContainerItems).")]
 		public EwsEventIdTypeModeEnum EventIdTypeMode { get; set; }
 
@@ -178,25 +178,25 @@ namespace Mongoose.Process.Ews
 
 				switch (faultCode)
 				{
-					case SoapFaultCodes.InvalidNotificationId:
+					case SoapFaultCodes.Invalid_Notification_Id:
 						// The three recovery handlers call ReadData again; the handled flags stop
 						// this recursing more than once per fault kind.
 						results = ReadDataHandleInvalidNotificationId(results, faultCode);
 						break;
 
-					case SoapFaultCodes.InvalidMoreDataRef:
+					case SoapFaultCodes.Invalid_Reference:
 						AddToPrompts("MoreDataRef returned by the server was invalid", PromptSeverity.Error);
 						break;
 
-					case SoapFaultCodes.InvalidSubscriptionId:
+					case SoapFaultCodes.Invalid_Subscription:
 						results = ReadDataHandleInvalidSubscriptionId(results, faultCode);
 						break;
 
-					case SoapFaultCodes.SubscriptionTerminated:
+					case SoapFaultCodes.Subscription_Terminated:
 						results = ReadDataHandleSubscriptionTerminated(results, faultCode);
 						break;
 
-					case SoapFaultCodes.SubscriptionSubsystemNotAvailable:
+					case SoapFaultCodes.Operation_Not_Supported:
 						AddToPrompts($"{faultCode} error returned by the server, please check that your EWS Server supports subscriptions", PromptSeverity.Error);
 						break;
 
@@ -256,7 +256,7 @@ namespace Mongoose.Process.Ews
 				if (!GetEwsFaultSubCode(ex, out faultCode)) throw;
 				Logger.LogDebug(LogCategory.Reader, $"{faultCode} SOAP Fault Exception occurred Sending Subscribe on endpoint {Address}.");
 				Logger.LogError(LogCategory.Reader, ex);
-				if (faultCode == SoapFaultCodes.SubscriptionSubsystemNotAvailable)
+				if (faultCode == SoapFaultCodes.Operation_Not_Supported)
 				{
 					AddToPrompts($"{faultCode} error returned by the server, please check that your EWS Server supports subscriptions", PromptSeverity.Error);
 				}
@@ -297,7 +297,7 @@ namespace Mongoose.Process.Ews
 
 				switch (faultCode)
 				{
-					case SoapFaultCodes.InvalidSubscriptionId:
+					case SoapFaultCodes.Invalid_Subscription:
 						try
 						{ //Give it one try to resubscribe before failing
 
@@ -313,7 +313,7 @@ namespace Mongoose.Process.Ews
 						}
 						catch (Exception) { AddToPrompts($"{faultCode} error returned by the server, please resubscribe", PromptSeverity.Error); IsResubscribeRequired = true; }
 						break;
-					case SoapFaultCodes.SubscriptionTerminated:
+					case SoapFaultCodes.Subscription_Terminated:
 						try
 						{ //Give it one try to resubscribe before failing
 
@@ -327,7 +327,7 @@ namespace Mongoose.Process.Ews
 						catch (Exception) { AddToPrompts($"{faultCode} error returned by the server, please resubscribe", PromptSeverity.Error); IsResubscribeRequired = true; }
 						break;
 
-					case SoapFaultCodes.SubscriptionSubsystemNotAvailable:
+					case SoapFaultCodes.Operation_Not_Supported:
 						AddToPrompts($"{faultCode} error returned by the server, please check that your EWS Server supports subscriptions", PromptSeverity.Error);
 						break;
 					default:
@@ -362,13 +362,13 @@ namespace Mongoose.Process.Ews
 				Logger.LogDebug(LogCategory.Reader, $"{faultCode} SOAP Fault Exception occurred Sending Unsubscribe to subscription {SubscriptionId} on endpoint {Address}.");
 				switch (faultCode)
 				{
-					case SoapFaultCodes.SubscriptionSubsystemNotAvailable:
+					case SoapFaultCodes.Operation_Not_Supported:
 						AddToPrompts($"{faultCode} error returned by the server, please check that your EWS Server supports subscriptions", PromptSeverity.Error);
 						break;
 					// An id the server no longer knows is already effectively unsubscribed, so
 					// these codes are ignored.
-					case SoapFaultCodes.InvalidSubscriptionId: break;
-					case SoapFaultCodes.SubscriptionTerminated: break;
+					case SoapFaultCodes.Invalid_Subscription: break;
+					case SoapFaultCodes.Subscription_Terminated: break;
 					default:
 						AddToPrompts($"{faultCode} error returned by the server, please check your server and try again.", PromptSeverity.Error);
 						break;
@@ -411,7 +411,7 @@ namespace Mongoose.Process.Ews
 			// ignored.
 			switch (SubscriptionEventType)
 			{
-				case EwsSubscriptionEventTypeEnum.AlarmEvent:
+				case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
 					if (response.Events?.AlarmEvents?.AlarmEvent != null)
 					{
 						foreach (var item in response.Events.AlarmEvents.AlarmEvent)
@@ -427,7 +427,7 @@ namespace Mongoose.Process.Ews
 					}
 
 					break;
-				case EwsSubscriptionEventTypeEnum.SystemEvent:
+				case EwsSubscriptionEventTypeEnum.SystemEventChanged:
 					if (response.Events?.SystemEvents != null)
 					{
 						foreach (var item in response.Events.SystemEvents)
@@ -650,8 +650,8 @@ namespace Mongoose.Process.Ews
 
 					break;
 				// Priority and type filters apply only to alarm and system events.
-				case EwsSubscriptionEventTypeEnum.SystemEvent:
-				case EwsSubscriptionEventTypeEnum.AlarmEvent:
+				case EwsSubscriptionEventTypeEnum.SystemEventChanged:
+				case EwsSubscriptionEventTypeEnum.AlarmEventChanged:
 					break;
 				default:
 					throw new ArgumentOutOfRangeException(nameof(SubscriptionEventType), SubscriptionEventType, null);

@@ -364,7 +364,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeMetadata()
         {
-            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.v10;
+            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlIgnore]
@@ -486,7 +486,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeMetadata()
         {
-            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.v10;
+            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.Ews12;
         }
 
         public string GetEwsValueTypeAttribute()
@@ -564,7 +564,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeMetadata()
         {
-            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.v10;
+            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlIgnore]
@@ -725,14 +725,14 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeForceable()
         {
-            return CompatabilityVersion == EwsVersion.v10;
+            return CompatabilityVersion == EwsVersion.Ews12;
         }
 
         public string EnumId { get; set; }
 
         public virtual bool ShouldSerializeEnumId()
         {
-            return CompatabilityVersion == EwsVersion.v10;
+            return CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Model", IsNullable=false)]
@@ -740,7 +740,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeMetadata()
         {
-            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.v10;
+            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.Ews12;
         }
 
         public string GetEwsValueTypeAttribute()
@@ -834,14 +834,14 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeForceable()
         {
-            return CompatabilityVersion == EwsVersion.v10;
+            return CompatabilityVersion == EwsVersion.Ews12;
         }
 
         public string EnumId { get; set; }
 
         public virtual bool ShouldSerializeEnumId()
         {
-            return CompatabilityVersion == EwsVersion.v10;
+            return CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlArrayItemAttribute("Model", IsNullable=false)]
@@ -849,7 +849,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeMetadata()
         {
-            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.v10;
+            return Metadata != null && Metadata.Count > 0 && CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlIgnore]
@@ -901,7 +901,7 @@ namespace Ews.Server.Contract
 
         public virtual bool ShouldSerializeTimeStamp()
         {
-            return CompatabilityVersion == EwsVersion.v10;
+            return CompatabilityVersion == EwsVersion.Ews12;
         }
 
         [System.Xml.Serialization.XmlIgnoreAttribute()]
