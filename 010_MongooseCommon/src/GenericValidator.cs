@@ -29,9 +29,13 @@ namespace Mongoose.Common
             var results = new List<ValidationResult>();
             Validator.TryValidateObject(item, new ValidationContext(item), results, true);
             // TryValidateObject skips IValidatableObject when a property fails, yet its own rules
-            // are wanted either way.
+            // are wanted either way; when it did run them, the results are exactly theirs.
             if (results.Count > 0 && item is IValidatableObject validatable)
-                results.AddRange(validatable.Validate(new ValidationContext(item)) ?? Enumerable.Empty<ValidationResult>());
+            {
+                var own = validatable.Validate(new ValidationContext(item))?.ToList() ?? new List<ValidationResult>();
+                if (!own.Select(r => r.ErrorMessage).SequenceEqual(results.Select(r => r.ErrorMessage)))
+                    results.AddRange(own);
+            }
             prompts.AddRange(results.Select(r => new Prompt { Message = r.ErrorMessage, Severity = PromptSeverity.Error }));
 
             foreach (var property in item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
