@@ -84,7 +84,7 @@ namespace Ews.Server.Contract.Processor
 			}
 			if (failed)
 			{
-				MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
+				throw MessageFactory.CreateFaultException(SoapFaultCodes.Invalid_Request);
 			}
 		}
 
