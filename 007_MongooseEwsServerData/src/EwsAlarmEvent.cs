@@ -40,6 +40,11 @@ namespace Mongoose.Ews.Server.Data
         public System.DateTime TransitionDateTime { get; set; }
 
         /// <summary>
+        /// When the event was recorded (UTC); updated-alarm queries compare against it.
+        /// </summary>
+        public System.DateTime CreatedTime { get; set; }
+
+        /// <summary>
         /// Alarm event message
         /// </summary>
         [Required]

@@ -125,6 +125,7 @@ namespace Mongoose.Ews.Server.Data {
             AssemblyFile = assemblyFile,
             ClassName = className,
             IsAutoStart = autoStart,
+            AllowCookies = allowCookies,
             IsLicensed = false,
             Name = name,
             Realm = realm,
@@ -1291,6 +1292,7 @@ namespace Mongoose.Ews.Server.Data {
                return (0d).ToString(EwsValueItemValueValidator.InvariantCulture);
             case EwsValueTypeEnum.Long:
                return (0L).ToString(EwsValueItemValueValidator.InvariantCulture);
+            case EwsValueTypeEnum.Integer:
             case EwsValueTypeEnum.Enum:
                return (0).ToString(EwsValueItemValueValidator.InvariantCulture);
             case EwsValueTypeEnum.String:
@@ -1649,7 +1651,7 @@ namespace Mongoose.Ews.Server.Data {
       public EwsValueItem ModifyValueItemValue(EwsValueItem toModify, int? newValue,
                                                EwsValueStateEnum? newState = null) {
          AssertIsConnected();
-         if (toModify.Type != EwsValueTypeEnum.Enum) {
+         if (toModify.Type != EwsValueTypeEnum.Enum && toModify.Type != EwsValueTypeEnum.Integer) {
             throw new ApplicationException(ReplaceTokens(EwsServerDataAdapterErrors.ValueItemValueNotConsistentWithType));
          }
 
@@ -2579,7 +2581,7 @@ namespace Mongoose.Ews.Server.Data {
 
             return new Tuple<EwsAlarmStateEnum, EwsAlarmAcknowledgeableEnum>(EwsAlarmStateEnum.Disabled,
                                                                             EwsAlarmAcknowledgeableEnum
-                                                                               .NonAcknowledgeable);
+                                                                               .No);
          };
 
          return ModifyAlarmItemState_Internal(toModify, confirmTransition, message, type, priority, occurrenceTime);
@@ -2780,6 +2782,7 @@ namespace Mongoose.Ews.Server.Data {
                                      ? occurrenceTime
                                      : InferOccurrenceTime(toModify.Id, occurrenceTime)),
             TransitionDateTime = occurrenceTime,
+            CreatedTime = DateTime.UtcNow,
             Message = message,
             AlternateId = Guid.NewGuid().ToNormalizedGuid(),
             Type = type
@@ -3739,7 +3742,7 @@ namespace Mongoose.Ews.Server.Data {
 
       #region internal helpers
 
-      void HandleDeferredCommit<T>(IDataSource<T> db) {
+      void HandleDeferredCommit<T>(IDataSource<T> db) where T : class {
          if (AutoCommit) {
             db.Save();
          }

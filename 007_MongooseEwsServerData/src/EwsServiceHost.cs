@@ -98,10 +98,11 @@ namespace Mongoose.Ews.Server.Data
             // Exception details are kept out of faults sent to clients.
             debug.IncludeExceptionDetailInFaults = false;
             // Metadata is served over the scheme of the server address only; Address must be an
-            // absolute URI or Uri throws.
+            // absolute URI or Uri throws. Mono's MetadataExporter has no PolicyVersion (WS-Policy 1.5 was
+            // asked for here), so its default stands.
             ServiceMetadataBehavior metadataBehavior = IsHttps
-                ? new ServiceMetadataBehavior {HttpsGetEnabled = true, HttpsGetUrl = new Uri(serverConfiguration.Address), MetadataExporter = {PolicyVersion = PolicyVersion.Policy15}}
-                : new ServiceMetadataBehavior {HttpGetEnabled = true, HttpGetUrl = new Uri(serverConfiguration.Address), MetadataExporter = {PolicyVersion = PolicyVersion.Policy15}};
+                ? new ServiceMetadataBehavior {HttpsGetEnabled = true, HttpsGetUrl = new Uri(serverConfiguration.Address)}
+                : new ServiceMetadataBehavior {HttpGetEnabled = true, HttpGetUrl = new Uri(serverConfiguration.Address)};
             Description.Behaviors.Add(metadataBehavior);
         }
 

@@ -9,7 +9,7 @@ namespace Mongoose.Ews.Server.Data
     /// <summary>
     /// A typed point whose value is kept as a string and read back by Type.
     /// </summary>
-    public class EwsValueItem : EwsCommonDataItem<int>, INamedEwsCommonDataModelItem
+    public class EwsValueItem : EwsCommonDataItem<int>, INamedEwsCommonDataModelItem, IDescription
     {
         #region Construction
 
@@ -65,6 +65,7 @@ namespace Mongoose.Ews.Server.Data
                 case EwsValueTypeEnum.Double:
                     return typeof(double);
                 case EwsValueTypeEnum.Integer:
+                case EwsValueTypeEnum.Enum:
                     return typeof(int);
                 case EwsValueTypeEnum.Long:
                     return typeof(long);
@@ -87,6 +88,7 @@ namespace Mongoose.Ews.Server.Data
                 case EwsValueTypeEnum.String:
                     return Value;
                 case EwsValueTypeEnum.Integer:
+                case EwsValueTypeEnum.Enum:
                     return int.TryParse(Value, out int intValue) ? intValue : 0;
                 case EwsValueTypeEnum.Long:
                     return long.TryParse(Value, out long longValue) ? longValue : 0L;

@@ -78,7 +78,7 @@ namespace System.ServiceModel.Description
 
       public object InvokeEnd(object instance, out object[] outputs, IAsyncResult result)
       {
-        if (result is Task<object>)
+        if (IsDenied)
         {
           outputs = new object[0];
           return RefusedResult;
