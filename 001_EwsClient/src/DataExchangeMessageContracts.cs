@@ -10,6 +10,7 @@ namespace Ews.Client
     public partial class AcknowledgeAlarmEventsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.AcknowledgeAlarmEventsRequest AcknowledgeAlarmEventsRequest;
         
         public AcknowledgeAlarmEventsRequest1() {
@@ -27,6 +28,7 @@ namespace Ews.Client
     public partial class AcknowledgeAlarmEventsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.AcknowledgeAlarmEventsResponse AcknowledgeAlarmEventsResponse;
         
         public AcknowledgeAlarmEventsResponse1() {
@@ -44,6 +46,7 @@ namespace Ews.Client
     public partial class ForceValuesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.ForceValuesRequest ForceValuesRequest;
         
         public ForceValuesRequest1() {
@@ -61,6 +64,7 @@ namespace Ews.Client
     public partial class ForceValuesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.ForceValuesResponse ForceValuesResponse;
         
         public ForceValuesResponse1() {
@@ -78,6 +82,7 @@ namespace Ews.Client
     public partial class GetAlarmEventsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmEventsRequest GetAlarmEventsRequest;
         
         public GetAlarmEventsRequest1() {
@@ -95,6 +100,7 @@ namespace Ews.Client
     public partial class GetAlarmEventsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmEventsResponse GetAlarmEventsResponse;
         
         public GetAlarmEventsResponse1() {
@@ -112,6 +118,7 @@ namespace Ews.Client
     public partial class GetAlarmEventTypesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmEventTypesRequest GetAlarmEventTypesRequest;
         
         public GetAlarmEventTypesRequest1() {
@@ -129,6 +136,7 @@ namespace Ews.Client
     public partial class GetAlarmEventTypesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmEventTypesResponse GetAlarmEventTypesResponse;
         
         public GetAlarmEventTypesResponse1() {
@@ -146,6 +154,7 @@ namespace Ews.Client
     public partial class GetAlarmHistoryRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmHistoryRequest GetAlarmHistoryRequest;
         
         public GetAlarmHistoryRequest1() {
@@ -163,6 +172,7 @@ namespace Ews.Client
     public partial class GetAlarmHistoryResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetAlarmHistoryResponse GetAlarmHistoryResponse;
         
         public GetAlarmHistoryResponse1() {
@@ -180,6 +190,7 @@ namespace Ews.Client
     public partial class GetContainerItemsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetContainerItemsRequest GetContainerItemsRequest;
         
         public GetContainerItemsRequest1() {
@@ -197,6 +208,7 @@ namespace Ews.Client
     public partial class GetContainerItemsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetContainerItemsResponse GetContainerItemsResponse;
         
         public GetContainerItemsResponse1() {
@@ -214,6 +226,7 @@ namespace Ews.Client
     public partial class GetEnumsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetEnumsRequest GetEnumsRequest;
         
         public GetEnumsRequest1() {
@@ -231,6 +244,7 @@ namespace Ews.Client
     public partial class GetEnumsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetEnumsResponse GetEnumsResponse;
         
         public GetEnumsResponse1() {
@@ -248,6 +262,7 @@ namespace Ews.Client
     public partial class GetHierarchicalInformationRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHierarchicalInformationRequest GetHierarchicalInformationRequest;
         
         public GetHierarchicalInformationRequest1() {
@@ -265,6 +280,7 @@ namespace Ews.Client
     public partial class GetHierarchicalInformationResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHierarchicalInformationResponse GetHierarchicalInformationResponse;
         
         public GetHierarchicalInformationResponse1() {
@@ -282,6 +298,7 @@ namespace Ews.Client
     public partial class GetHistoricalDataAggregationRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHistoricalDataAggregationRequest GetHistoricalDataAggregationRequest;
         
         public GetHistoricalDataAggregationRequest1() {
@@ -299,6 +316,7 @@ namespace Ews.Client
     public partial class GetHistoricalDataAggregationResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHistoricalDataAggregationResponse GetHistoricalDataAggregationResponse;
         
         public GetHistoricalDataAggregationResponse1() {
@@ -316,6 +334,7 @@ namespace Ews.Client
     public partial class GetHistoryRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHistoryRequest GetHistoryRequest;
         
         public GetHistoryRequest1() {
@@ -333,6 +352,7 @@ namespace Ews.Client
     public partial class GetHistoryResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetHistoryResponse GetHistoryResponse;
         
         public GetHistoryResponse1() {
@@ -350,6 +370,7 @@ namespace Ews.Client
     public partial class GetItemsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetItemsRequest GetItemsRequest;
         
         public GetItemsRequest1() {
@@ -367,6 +388,7 @@ namespace Ews.Client
     public partial class GetItemsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetItemsResponse GetItemsResponse;
         
         public GetItemsResponse1() {
@@ -384,6 +406,7 @@ namespace Ews.Client
     public partial class GetNotificationRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetNotificationRequest GetNotificationRequest;
         
         public GetNotificationRequest1() {
@@ -401,6 +424,7 @@ namespace Ews.Client
     public partial class GetNotificationResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetNotificationResponse GetNotificationResponse;
         
         public GetNotificationResponse1() {
@@ -418,6 +442,7 @@ namespace Ews.Client
     public partial class GetSystemEventsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetSystemEventsRequest GetSystemEventsRequest;
         
         public GetSystemEventsRequest1() {
@@ -435,6 +460,7 @@ namespace Ews.Client
     public partial class GetSystemEventsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetSystemEventsResponse GetSystemEventsResponse;
         
         public GetSystemEventsResponse1() {
@@ -452,6 +478,7 @@ namespace Ews.Client
     public partial class GetSystemEventTypesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetSystemEventTypesRequest GetSystemEventTypesRequest;
         
         public GetSystemEventTypesRequest1() {
@@ -469,6 +496,7 @@ namespace Ews.Client
     public partial class GetSystemEventTypesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetSystemEventTypesResponse GetSystemEventTypesResponse;
         
         public GetSystemEventTypesResponse1() {
@@ -486,6 +514,7 @@ namespace Ews.Client
     public partial class GetUpdatedAlarmEventsRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetUpdatedAlarmEventsRequest GetUpdatedAlarmEventsRequest;
         
         public GetUpdatedAlarmEventsRequest1() {
@@ -503,6 +532,7 @@ namespace Ews.Client
     public partial class GetUpdatedAlarmEventsResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetUpdatedAlarmEventsResponse GetUpdatedAlarmEventsResponse;
         
         public GetUpdatedAlarmEventsResponse1() {
@@ -520,6 +550,7 @@ namespace Ews.Client
     public partial class GetValuesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetValuesRequest GetValuesRequest;
         
         public GetValuesRequest1() {
@@ -537,6 +568,7 @@ namespace Ews.Client
     public partial class GetValuesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetValuesResponse GetValuesResponse;
         
         public GetValuesResponse1() {
@@ -554,6 +586,7 @@ namespace Ews.Client
     public partial class GetWebServiceInformationRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetWebServiceInformationRequest GetWebServiceInformationRequest;
         
         public GetWebServiceInformationRequest1() {
@@ -571,6 +604,7 @@ namespace Ews.Client
     public partial class GetWebServiceInformationResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.GetWebServiceInformationResponse GetWebServiceInformationResponse;
         
         public GetWebServiceInformationResponse1() {
@@ -588,6 +622,7 @@ namespace Ews.Client
     public partial class RenewRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.Renew Renew;
         
         public RenewRequest() {
@@ -605,6 +640,7 @@ namespace Ews.Client
     public partial class RenewResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.RenewResponse RenewResponse;
         
         public RenewResponse1() {
@@ -622,6 +658,7 @@ namespace Ews.Client
     public partial class SetValuesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.SetValuesRequest SetValuesRequest;
         
         public SetValuesRequest1() {
@@ -639,6 +676,7 @@ namespace Ews.Client
     public partial class SetValuesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.SetValuesResponse SetValuesResponse;
         
         public SetValuesResponse1() {
@@ -656,6 +694,7 @@ namespace Ews.Client
     public partial class SubscribeRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.Subscribe Subscribe;
         
         public SubscribeRequest() {
@@ -673,6 +712,7 @@ namespace Ews.Client
     public partial class SubscribeResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.SubscribeResponse SubscribeResponse;
         
         public SubscribeResponse1() {
@@ -690,6 +730,7 @@ namespace Ews.Client
     public partial class UnforceValuesRequest1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.UnforceValuesRequest UnforceValuesRequest;
         
         public UnforceValuesRequest1() {
@@ -707,6 +748,7 @@ namespace Ews.Client
     public partial class UnforceValuesResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.UnforceValuesResponse UnforceValuesResponse;
         
         public UnforceValuesResponse1() {
@@ -724,6 +766,7 @@ namespace Ews.Client
     public partial class UnsubscribeRequest {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.Unsubscribe Unsubscribe;
         
         public UnsubscribeRequest() {
@@ -741,6 +784,7 @@ namespace Ews.Client
     public partial class UnsubscribeResponse1 {
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Ews.Client.UnsubscribeResponse UnsubscribeResponse;
         
         public UnsubscribeResponse1() {

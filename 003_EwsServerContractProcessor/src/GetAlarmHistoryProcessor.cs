@@ -20,7 +20,7 @@ namespace Ews.Server.Contract.Processor
 		protected sealed override EwsMethodCall Method { get { return EwsMethodCall.GetAlarmHistory; } }
 
 		protected int PriorityFrom { get; set; }
-		protected int PriorityTo { get; set; }
+		protected int PriorityTo { get; set; } = 1000;
 		protected DateTime TimeFrom { get; set; }
 		protected DateTime TimeTo { get; set; }
 		protected List<string> Types { get; set; }

@@ -14,7 +14,7 @@ namespace Ews.Server.Contract.Processor
         protected sealed override EwsMethodCall Method { get { return EwsMethodCall.GetUpdatedAlarmEvents; } }
 
         protected int PriorityFrom { get; set; }
-        protected int PriorityTo { get; set; }
+        protected int PriorityTo { get; set; } = 1000;
         protected List<string> Types { get; set; }
 
         protected GetUpdatedAlarmEventsProcessor() : this(null) { }

@@ -14,7 +14,7 @@ namespace Ews.Server.Contract.Processor
         protected EwsSubscriptionEventModeEnum EventMode { get; set; }
         protected EwsEventIdTypeModeEnum IdType { get; set; }
         protected int PriorityFrom { get; set; }
-        protected int PriorityTo { get; set; }
+        protected int PriorityTo { get; set; } = 1000;
         protected List<string> Types { get; set; }
         
         protected SubscribeProcessor(): this(null) { }

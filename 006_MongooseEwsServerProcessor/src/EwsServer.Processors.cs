@@ -280,6 +280,7 @@ namespace Mongoose.Ews.Server.Processor
               processor.DataAdapter.ModifyValueItemValue(processor.ValueItem, processor.ValueValidator.AsLong, valueState);
               break;
             }
+          case EwsValueTypeEnum.Enum:
           case EwsValueTypeEnum.Integer:
             {
               processor.DataAdapter.ModifyValueItemValue(processor.ValueItem, processor.ValueValidator.AsInteger, valueState);

@@ -86,21 +86,22 @@ namespace Mongoose.Ews.Server.Processor
 
             // A null or empty type list means all types. The priority bounds are inclusive at both
             // ends.
-            var events = (base.Types == null || base.Types.Count == 0) ? 
+            var events = (this.Types == null || this.Types.Count == 0) ? 
                 DataAdapter.AlarmEvents.Where(ae => (alarmItemIds.Contains(ae.Source.AlternateId) && 
-                    ae.Priority >= base.PriorityFrom && ae.Priority <= base.PriorityTo)).OrderBy(x => x.TransitionDateTime) 
+                    ae.Priority >= this.PriorityFrom && ae.Priority <= this.PriorityTo)).OrderBy(x => x.TransitionDateTime) 
                 : 
                 DataAdapter.AlarmEvents.Where(ae => (alarmItemIds.Contains(ae.Source.AlternateId) && 
-                                                     ae.Priority >= base.PriorityFrom && ae.Priority <= base.PriorityTo &&
+                                                     ae.Priority >= this.PriorityFrom && ae.Priority <= this.PriorityTo &&
                                                      this.Types.Contains(ae.Type.Name))).OrderBy(x => x.TransitionDateTime);
             
 
             // Keeps only the newest event of each source. With three events for one source at
             // 10:00, 10:05 and 10:09, only the 10:09 event stays.
-            var groups = events.GroupBy(ae => ae.Source).Select(group => group.OrderByDescending(p=>p.TransitionDateTime).FirstOrDefault());
+            // The grouping runs in memory: EF Core cannot translate a GroupBy that keeps whole rows.
+            var groups = events.AsEnumerable().GroupBy(ae => ae.Source).Select(group => group.OrderByDescending(p=>p.TransitionDateTime).FirstOrDefault());
 
             // Final order is oldest first, which keeps pages stable between calls.
-            return groups.OrderBy(x => x.TransitionDateTime);
+            return groups.OrderBy(x => x.TransitionDateTime).AsQueryable();
 
         }
 

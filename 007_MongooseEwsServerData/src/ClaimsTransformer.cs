@@ -41,6 +41,7 @@ namespace Mongoose.Ews.Server.Data
             claimsList.Add(new Claim(EwsMethodCall.GetContainerItems.ToString(), "true"));
             claimsList.Add(new Claim(EwsMethodCall.GetEnums.ToString(), "true"));
             claimsList.Add(new Claim(EwsMethodCall.GetHierarchicalInformation.ToString(), "true"));
+            claimsList.Add(new Claim(EwsMethodCall.GetHistoricalDataAggregation.ToString(), "true"));
             claimsList.Add(new Claim(EwsMethodCall.GetHistory.ToString(), "true"));
             claimsList.Add(new Claim(EwsMethodCall.GetItems.ToString(), "true"));
             claimsList.Add(new Claim(EwsMethodCall.GetNotification.ToString(), "true"));

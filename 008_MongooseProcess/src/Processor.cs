@@ -96,7 +96,7 @@ namespace Mongoose.Process
         /// Never throws. Exceptions from validation or the subclass become an error prompt, and
         /// Success then stays false.
         /// </summary>
-        public ProcessorResult Execute(CancellationToken token, ProcessorExecutionMode mode)
+        public ProcessorResult Execute(CancellationToken token, ProcessorExecutionMode mode = ProcessorExecutionMode.Normal)
         {
             // The token and mode must be stored before validation and the subclass run, because
             // both read them.

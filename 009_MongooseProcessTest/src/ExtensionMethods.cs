@@ -8,6 +8,7 @@ using System.Diagnostics;
 using NUnit.Framework;
 using Mongoose.Configuration;
 using Mongoose.Common;
+using SxL.Common;
 
 namespace Mongoose.Process.Test {
     /// <summary>
@@ -51,7 +52,9 @@ namespace Mongoose.Process.Test {
             var processor = fixture.CreateTestableProcessor();
 
             try {
-                var tokenSource = new CancellationTokenSource();
+                // Cancels after cancelTimeout milliseconds, so a long-running processor ends instead
+                // of hanging the test.
+                var tokenSource = new CancellationTokenSource(cancelTimeout);
 
                 Task<ProcessorResult> task;
                 // STA processors get a dedicated thread because thread-pool threads are MTA; the

@@ -11,7 +11,9 @@ namespace Mongoose.Common
     {
         void AddOrUpdateItem(object value, string key, string tenantId = null, int expiry = 0);
 
-        /// <summary>Throws KeyNotFoundException when the key is not cached.</summary>
+        /// <summary>
+        /// A miss gives null; for a value type, which cannot say so, it throws KeyNotFoundException.
+        /// </summary>
         T RetrieveItem<T>(string key);
 
         /// <summary>On a miss the factory, if any, supplies the value, which is then cached.</summary>
@@ -30,6 +32,11 @@ namespace Mongoose.Common
 
         public void AddOrUpdateItem(object value, string key, string tenantId = null, int expiry = 0)
         {
+            if (value == null)
+            {
+                DeleteItem(key, tenantId);
+                return;
+            }
             var policy = new CacheItemPolicy
             {
                 AbsoluteExpiration = expiry > 0 ? DateTimeOffset.Now.AddMinutes(expiry) : ObjectCache.InfiniteAbsoluteExpiration
@@ -40,7 +47,7 @@ namespace Mongoose.Common
         public T RetrieveItem<T>(string key)
         {
             var value = _cache.Get(Key(key, null));
-            if (value == null)
+            if (value == null && typeof(T).IsValueType && Nullable.GetUnderlyingType(typeof(T)) == null)
                 throw new KeyNotFoundException($"No cache entry for '{key}'.");
             return (T)value;
         }

@@ -27,14 +27,13 @@ namespace Mongoose.Common
     /// <summary>
     /// Log categories; they are plain strings so any text can serve as a category.
     /// </summary>
-    public static partial class LogCategory
+    public static class LogCategory
     {
         public const string Processor = "Processor";
-        public const string Configuration = "Configuration";
         public const string EwsServe = "EwsServe";
-        public const string EwsClient = "EwsClient";
-        public const string Queue = "Queue";
-        public const string Smtp = "Smtp";
-        public const string Testing = "Testing";
+        public const string Service = "Service";
+        public const string Database = "Database";
+        public const string Reader = "Reader";
+        public const string Other = "Other";
     }
 }

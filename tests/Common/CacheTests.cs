@@ -18,6 +18,7 @@ namespace Tests.Common
             cache.DeleteItem("key", "tenant1");
             Assert.IsNull(cache.RetrieveItem("key", "tenant1"));
             Assert.Throws<KeyNotFoundException>(() => cache.RetrieveItem<DateTime>("missing"));
+            Assert.IsNull(cache.RetrieveItem<string>("missing"));
             Assert.IsFalse(cache.RetrieveItem("nonce", () => false, "DigestNonces", 1));
             Assert.IsNull(cache.RetrieveItem<object>("none", null, null, 60));
         }

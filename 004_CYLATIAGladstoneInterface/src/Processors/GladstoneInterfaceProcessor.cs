@@ -17,7 +17,7 @@ using System.Xml.Serialization;
 namespace CYLATIA.GladstoneInterface.Processors
 {
     [ConfigurationDefaults("Gladstone Room Booking", "SOAP Interface handler for room bookings service.")]
-    class GladstoneInterfaceProcessor : Processor
+    public class GladstoneInterfaceProcessor : Processor
     {
         private const string GladstoneRealm = "GladstoneRealm";
 
@@ -268,7 +268,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                             }
                             else
                             {
-                                var newObj = DataAdapter.AddValueItem(TimeStampAltId, TimeStampName, TimeStampDescription, Ews.Common.EwsValueTypeEnum.DateTime, Ews.Common.EwsValueWriteableEnum.ReadOnly, Ews.Common.EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good);
+                                var newObj = DataAdapter.AddValueItem(TimeStampAltId, TimeStampName, TimeStampDescription, Ews.Common.EwsValueTypeEnum.DateTime, Ews.Common.EwsValueWriteableEnum.ReadOnly, Ews.Common.EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "");
                                 DataAdapter.ModifyValueItemValue(newObj, DateTime.Now.AddHours(EpochSboTimeDifference.Hours));
                             }
                         }
@@ -543,7 +543,7 @@ namespace CYLATIA.GladstoneInterface.Processors
         {
             // Every container whose alternate id contains "Gladstone" is visited, and its Name is
             // treated as a ProductID.
-            var rooms = DataAdapter.ContainerItems.Where(x => x.AlternateId.ToString().Contains(Gladstone)).ToList();
+            var rooms = DataAdapter.ContainerItems.Where(x => x.AlternateId.Contains(Gladstone)).ToList();
 
             var get_in_use_update_time = DateTime.Now;
 
@@ -615,7 +615,7 @@ namespace CYLATIA.GladstoneInterface.Processors
             try
             {
                 activityResult = _client.GetActivityDetails(GetActivityRequest.AuthHeader, GetActivityRequest.activityId);
-                MJH.Logger.LogTransaction(Gladstone, "Activity Details: Activity Group Id " + activityResult.ActivityGroupId + ", Activity Id " + activityResult.ActivityId);
+                SxL.Common.Logger.LogInfo(Gladstone, "Activity Details: Activity Group Id " + activityResult.ActivityGroupId + ", Activity Id " + activityResult.ActivityId);
 
             }
             catch (Exception ex)
@@ -682,7 +682,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                         {
                             return DateTime.Compare(x.StartDate, y.StartDate);
                         });
-                        MJH.Logger.LogTransaction(Gladstone, string.Format("Product Id: {0}, Booking Summary: Acivity Id {1}, Start Date {2}, End Date {3}", room.ProductID, bookingsList.ActivityId, bookingsList.StartDate, bookingsList.EndDate));
+                        SxL.Common.Logger.LogInfo(Gladstone, string.Format("Product Id: {0}, Booking Summary: Acivity Id {1}, Start Date {2}, End Date {3}", room.ProductID, bookingsList.ActivityId, bookingsList.StartDate, bookingsList.EndDate));
 
                     }
                 }

@@ -121,7 +121,7 @@ namespace Mongoose.Process.Ews
 			// even if it failed.
 			if (!_isValidated)
 			{
-				_prompts.AddRange(GenericValidator.ValidateItem(this));
+				results.Prompts.AddRange(GenericValidator.ValidateItem(this));
 				results.Success = results.Prompts.All(x => x.Severity != PromptSeverity.Error);
 
 				if (!results.Success) return results;
@@ -213,6 +213,9 @@ namespace Mongoose.Process.Ews
 			}
 
 			results.Prompts.AddRange(_prompts);
+			// Handed over once, so a nested retry's prompts are not added again and the next read
+			// starts clean.
+			_prompts.Clear();
 			// Success is false whenever any error prompt was added, including by nested retries.
 			results.Success = results.Prompts.All(x => x.Severity != PromptSeverity.Error);
 
@@ -387,9 +390,8 @@ namespace Mongoose.Process.Ews
 			{
 				var expiration = _cache.RetrieveItem<DateTime>($"{Address}#{SubscriptionId}");
 				var remaining = expiration - DateTime.UtcNow;
-				// TimeSpan.Minutes is only the minutes component (0–59, negative once expired),
-				// not the total; 1 h 3 min remaining gives 3 and triggers a renew.
-				return remaining.Minutes <= 5;
+				// Renews once five minutes or less remain, or the subscription has expired.
+				return remaining.TotalMinutes <= 5;
 			}
 			catch (Exception) { return false; }
 		}

@@ -11,6 +11,7 @@ namespace Ews.Server.Contract
     public class AcknowledgeAlarmEventsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public AcknowledgeAlarmEventsRequest AcknowledgeAlarmEventsRequest { get; set; }
 
         public AcknowledgeAlarmEventsRequest1()
@@ -34,6 +35,7 @@ namespace Ews.Server.Contract
     public class AcknowledgeAlarmEventsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public AcknowledgeAlarmEventsResponse AcknowledgeAlarmEventsResponse { get; set; }
 
         public AcknowledgeAlarmEventsResponse1()
@@ -57,6 +59,7 @@ namespace Ews.Server.Contract
     public class ForceValuesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public ForceValuesRequest ForceValuesRequest { get; set; }
 
         public ForceValuesRequest1()
@@ -80,6 +83,7 @@ namespace Ews.Server.Contract
     public class ForceValuesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public ForceValuesResponse ForceValuesResponse { get; set; }
 
         public ForceValuesResponse1()
@@ -103,6 +107,7 @@ namespace Ews.Server.Contract
     public class GetAlarmEventsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmEventsRequest GetAlarmEventsRequest { get; set; }
 
         public GetAlarmEventsRequest1()
@@ -126,6 +131,7 @@ namespace Ews.Server.Contract
     public class GetAlarmEventsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmEventsResponse GetAlarmEventsResponse { get; set; }
 
         public GetAlarmEventsResponse1()
@@ -149,6 +155,7 @@ namespace Ews.Server.Contract
     public class GetAlarmEventTypesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmEventTypesRequest GetAlarmEventTypesRequest { get; set; }
 
         public GetAlarmEventTypesRequest1()
@@ -172,6 +179,7 @@ namespace Ews.Server.Contract
     public class GetAlarmEventTypesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmEventTypesResponse GetAlarmEventTypesResponse { get; set; }
 
         public GetAlarmEventTypesResponse1()
@@ -195,6 +203,7 @@ namespace Ews.Server.Contract
     public class GetAlarmHistoryRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmHistoryRequest GetAlarmHistoryRequest { get; set; }
 
         public GetAlarmHistoryRequest1()
@@ -218,6 +227,7 @@ namespace Ews.Server.Contract
     public class GetAlarmHistoryResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetAlarmHistoryResponse GetAlarmHistoryResponse { get; set; }
 
         public GetAlarmHistoryResponse1()
@@ -241,6 +251,7 @@ namespace Ews.Server.Contract
     public class GetContainerItemsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetContainerItemsRequest GetContainerItemsRequest { get; set; }
 
         public GetContainerItemsRequest1()
@@ -264,6 +275,7 @@ namespace Ews.Server.Contract
     public class GetContainerItemsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetContainerItemsResponse GetContainerItemsResponse { get; set; }
 
         public GetContainerItemsResponse1()
@@ -287,6 +299,7 @@ namespace Ews.Server.Contract
     public class GetEnumsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetEnumsRequest GetEnumsRequest { get; set; }
 
         public GetEnumsRequest1()
@@ -310,6 +323,7 @@ namespace Ews.Server.Contract
     public class GetEnumsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetEnumsResponse GetEnumsResponse { get; set; }
 
         public GetEnumsResponse1()
@@ -333,6 +347,7 @@ namespace Ews.Server.Contract
     public class GetHierarchicalInformationRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHierarchicalInformationRequest GetHierarchicalInformationRequest { get; set; }
 
         public GetHierarchicalInformationRequest1()
@@ -356,6 +371,7 @@ namespace Ews.Server.Contract
     public class GetHierarchicalInformationResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHierarchicalInformationResponse GetHierarchicalInformationResponse { get; set; }
 
         public GetHierarchicalInformationResponse1()
@@ -379,6 +395,7 @@ namespace Ews.Server.Contract
     public class GetHistoricalDataAggregationRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHistoricalDataAggregationRequest GetHistoricalDataAggregationRequest { get; set; }
 
         public GetHistoricalDataAggregationRequest1()
@@ -402,6 +419,7 @@ namespace Ews.Server.Contract
     public class GetHistoricalDataAggregationResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHistoricalDataAggregationResponse GetHistoricalDataAggregationResponse { get; set; }
 
         public GetHistoricalDataAggregationResponse1()
@@ -425,6 +443,7 @@ namespace Ews.Server.Contract
     public class GetHistoryRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHistoryRequest GetHistoryRequest { get; set; }
 
         public GetHistoryRequest1()
@@ -448,6 +467,7 @@ namespace Ews.Server.Contract
     public class GetHistoryResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetHistoryResponse GetHistoryResponse { get; set; }
 
         public GetHistoryResponse1()
@@ -471,6 +491,7 @@ namespace Ews.Server.Contract
     public class GetItemsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetItemsRequest GetItemsRequest { get; set; }
 
         public GetItemsRequest1()
@@ -494,6 +515,7 @@ namespace Ews.Server.Contract
     public class GetItemsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetItemsResponse GetItemsResponse { get; set; }
 
         public GetItemsResponse1()
@@ -517,6 +539,7 @@ namespace Ews.Server.Contract
     public class GetNotificationRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetNotificationRequest GetNotificationRequest { get; set; }
 
         public GetNotificationRequest1()
@@ -540,6 +563,7 @@ namespace Ews.Server.Contract
     public class GetNotificationResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetNotificationResponse GetNotificationResponse { get; set; }
 
         public GetNotificationResponse1()
@@ -563,6 +587,7 @@ namespace Ews.Server.Contract
     public class GetSystemEventsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetSystemEventsRequest GetSystemEventsRequest { get; set; }
 
         public GetSystemEventsRequest1()
@@ -586,6 +611,7 @@ namespace Ews.Server.Contract
     public class GetSystemEventsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetSystemEventsResponse GetSystemEventsResponse { get; set; }
 
         public GetSystemEventsResponse1()
@@ -609,6 +635,7 @@ namespace Ews.Server.Contract
     public class GetSystemEventTypesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetSystemEventTypesRequest GetSystemEventTypesRequest { get; set; }
 
         public GetSystemEventTypesRequest1()
@@ -632,6 +659,7 @@ namespace Ews.Server.Contract
     public class GetSystemEventTypesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetSystemEventTypesResponse GetSystemEventTypesResponse { get; set; }
 
         public GetSystemEventTypesResponse1()
@@ -655,6 +683,7 @@ namespace Ews.Server.Contract
     public class GetUpdatedAlarmEventsRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetUpdatedAlarmEventsRequest GetUpdatedAlarmEventsRequest { get; set; }
 
         public GetUpdatedAlarmEventsRequest1()
@@ -678,6 +707,7 @@ namespace Ews.Server.Contract
     public class GetUpdatedAlarmEventsResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetUpdatedAlarmEventsResponse GetUpdatedAlarmEventsResponse { get; set; }
 
         public GetUpdatedAlarmEventsResponse1()
@@ -701,6 +731,7 @@ namespace Ews.Server.Contract
     public class GetValuesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetValuesRequest GetValuesRequest { get; set; }
 
         public GetValuesRequest1()
@@ -724,6 +755,7 @@ namespace Ews.Server.Contract
     public class GetValuesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetValuesResponse GetValuesResponse { get; set; }
 
         public GetValuesResponse1()
@@ -747,6 +779,7 @@ namespace Ews.Server.Contract
     public class GetWebServiceInformationRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetWebServiceInformationRequest GetWebServiceInformationRequest { get; set; }
 
         public GetWebServiceInformationRequest1()
@@ -770,6 +803,7 @@ namespace Ews.Server.Contract
     public class GetWebServiceInformationResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public GetWebServiceInformationResponse GetWebServiceInformationResponse { get; set; }
 
         public GetWebServiceInformationResponse1()
@@ -793,6 +827,7 @@ namespace Ews.Server.Contract
     public class SetValuesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public SetValuesRequest SetValuesRequest { get; set; }
 
         public SetValuesRequest1()
@@ -816,6 +851,7 @@ namespace Ews.Server.Contract
     public class SetValuesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public SetValuesResponse SetValuesResponse { get; set; }
 
         public SetValuesResponse1()
@@ -839,6 +875,7 @@ namespace Ews.Server.Contract
     public class UnforceValuesRequest1 : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public UnforceValuesRequest UnforceValuesRequest { get; set; }
 
         public UnforceValuesRequest1()
@@ -862,6 +899,7 @@ namespace Ews.Server.Contract
     public class UnforceValuesResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public UnforceValuesResponse UnforceValuesResponse { get; set; }
 
         public UnforceValuesResponse1()
@@ -885,6 +923,7 @@ namespace Ews.Server.Contract
     public class RenewRequest : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Renew Renew { get; set; }
 
         public RenewRequest()
@@ -908,6 +947,7 @@ namespace Ews.Server.Contract
     public class RenewResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public RenewResponse RenewResponse { get; set; }
 
         public RenewResponse1()
@@ -931,6 +971,7 @@ namespace Ews.Server.Contract
     public class SubscribeRequest : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Subscribe Subscribe { get; set; }
 
         public SubscribeRequest()
@@ -954,6 +995,7 @@ namespace Ews.Server.Contract
     public class SubscribeResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public SubscribeResponse SubscribeResponse { get; set; }
 
         public SubscribeResponse1()
@@ -977,6 +1019,7 @@ namespace Ews.Server.Contract
     public class UnsubscribeRequest : IWrappedRequest
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public Unsubscribe Unsubscribe { get; set; }
 
         public UnsubscribeRequest()
@@ -1000,6 +1043,7 @@ namespace Ews.Server.Contract
     public class UnsubscribeResponse1 : IWrappedResponse
     {
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05", Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Namespace="http://www.zallanex-electric.com/common/dataexchange/2011/05")]
         public UnsubscribeResponse UnsubscribeResponse { get; set; }
 
         public UnsubscribeResponse1()
