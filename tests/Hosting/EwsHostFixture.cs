@@ -102,9 +102,7 @@ namespace Tests.Hosting
         }
 
         /// <summary>
-        /// A SOAP 1.2 GetWebServiceInformation request, with no credentials but the header given. The body
-        /// element has no namespace, as the EWS client sends it under Mono (whose XmlSerializer formatter
-        /// drops the MessageBodyMember namespace on both sides).
+        /// A SOAP 1.2 GetWebServiceInformation request, with no credentials but the header given.
         /// </summary>
         protected HttpWebResponse PostWebServiceInformation(HttpRequestHeader header = HttpRequestHeader.Cookie, string value = null)
         {
