@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Ews.Client;
@@ -25,7 +23,7 @@ namespace Tests.Host
         {
             var folder = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../../../011_MongooseService/bin/Debug/net48"));
             var file = Path.Combine(Path.GetTempPath(), "host-" + Guid.NewGuid().ToString("N") + ".db");
-            var address = "http://127.0.0.1:" + FreePort() + "/DataExchange";
+            var address = "http://127.0.0.1:" + Hosting.EwsHostFixture.FreePort() + "/DataExchange";
             EwsServerDataContext.DatabaseFile = file;
             MongooseObjectFactory.Current.Register<IEwsServerDataSource>(() => new EwsServerDataContext());
             var output = new StringBuilder();
@@ -81,15 +79,6 @@ namespace Tests.Host
                 Thread.Sleep(200);
             }
             Assert.Fail($"The host did not print \"{text}\". It printed:\n{output}");
-        }
-
-        static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
         }
     }
 }

@@ -124,7 +124,7 @@ namespace Tests.Hosting
             }
         }
 
-        static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

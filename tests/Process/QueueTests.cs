@@ -45,15 +45,15 @@ namespace Tests.Process
         {
             _dir = Path.Combine(Path.GetTempPath(), "rabbitmq-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(_dir);
-            _port = FreePort();
+            _port = Hosting.EwsHostFixture.FreePort();
             _environment = new Dictionary<string, string>
             {
                 ["HOME"] = _dir,
                 ["RABBITMQ_NODENAME"] = "mongoose" + _port + "@localhost",
                 ["RABBITMQ_NODE_IP_ADDRESS"] = "127.0.0.1",
                 ["RABBITMQ_NODE_PORT"] = _port.ToString(),
-                ["RABBITMQ_DIST_PORT"] = FreePort().ToString(),
-                ["ERL_EPMD_PORT"] = FreePort().ToString(),
+                ["RABBITMQ_DIST_PORT"] = Hosting.EwsHostFixture.FreePort().ToString(),
+                ["ERL_EPMD_PORT"] = Hosting.EwsHostFixture.FreePort().ToString(),
                 ["RABBITMQ_MNESIA_BASE"] = Path.Combine(_dir, "mnesia"),
                 ["RABBITMQ_LOG_BASE"] = Path.Combine(_dir, "log"),
                 ["RABBITMQ_FEATURE_FLAGS_FILE"] = Path.Combine(_dir, "feature_flags"),
@@ -138,14 +138,6 @@ namespace Tests.Process
             }
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
 
         private static bool CanConnect(int port)
         {

@@ -96,7 +96,7 @@ namespace Mongoose.Process.Ews
 			get
 			{
 				if (SubscriptionId == null) return new List<string>();
-				return JsonConvert.DeserializeObject<List<string>>(_cache.RetrieveItem<string>($"{Address}#{SubscriptionId}#Items")) ?? new List<string>();
+				return JsonConvert.DeserializeObject<List<string>>(_cache.RetrieveItem<string>($"{Address}#{SubscriptionId}#Items") ?? string.Empty) ?? new List<string>();
 			}
 
 			set => _cache.AddOrUpdateItem(value.ToJSON(), $"{Address}#{SubscriptionId}#Items");
