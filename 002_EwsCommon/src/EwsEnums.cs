@@ -41,8 +41,14 @@ namespace Ews.Common
     /// </summary>
     PushEventing,
 
+    /// <summary>
+    /// Cyclic
+    /// </summary>
     Cyclic,
 
+    /// <summary>
+    /// Exception
+    /// </summary>
     Exception,
   }
 
@@ -116,8 +122,14 @@ namespace Ews.Common
     /// </summary>
     Duration,
 
+    /// <summary>
+    /// enum
+    /// </summary>
     Enum,
 
+    /// <summary>
+    /// any
+    /// </summary>
     Any,
   }
 
@@ -310,10 +322,19 @@ namespace Ews.Common
     /// </summary>
     Service,
 
+    /// <summary>
+    /// Equipment
+    /// </summary>
     Equipment,
 
+    /// <summary>
+    /// ConceptualProduct
+    /// </summary>
     ConceptualProduct,
 
+    /// <summary>
+    /// Undefined
+    /// </summary>
     Undefined,
   }
 
@@ -425,12 +446,24 @@ namespace Ews.Common
     /// </summary>
     PullEventing,
 
+    /// <summary>
+    /// Basic Read
+    /// </summary>
     BasicRead,
 
+    /// <summary>
+    /// Advanced Read
+    /// </summary>
     AdvancedRead,
 
+    /// <summary>
+    /// Basic Write
+    /// </summary>
     BasicWrite,
 
+    /// <summary>
+    /// Advanced Notify
+    /// </summary>
     AdvancedNotify,
   }
 

@@ -385,7 +385,7 @@ namespace Ews.Server.Contract.Processor
         {
             var mode = EwsEventIdTypeModeEnum.ItemId;
             // Unlike the other parsers this one is case-sensitive and never faults; unknown text
-            // falls back to Default.
+            // falls back to ItemId.
             if (!string.IsNullOrEmpty(value) && !Enum.TryParse(value, out mode))
             {
                 mode = EwsEventIdTypeModeEnum.ItemId;

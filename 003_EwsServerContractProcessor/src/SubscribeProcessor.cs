@@ -41,7 +41,7 @@ namespace Ews.Server.Contract.Processor
 
             EventType = ExtractEventTypeParameter(subscribe.Filter.EventType);
             EventMode = ExtractEventModeParameter(subscribe.Mode);
-            // The id type mode never faults; unknown text falls back to Default.
+            // The id type mode never faults; unknown text falls back to ItemId.
             IdType = ExtractEventIdTypeMode(subscribe.Filter.Ids.eventMode);
             // Without an event filter the priority bounds and types keep their defaults (0 and
             // null) instead of the filter defaults 0 to 1000.

@@ -27,7 +27,7 @@ namespace Ews.Server.Contract.Processor
         }
 
         /// <summary>
-        /// Must map an unknown id to NoSuchObject for the fault above to be raised.
+        /// Must map an unknown id to Invalid for the fault above to be raised.
         /// </summary>
         protected abstract EwsSubscriptionStatusEnum GetSubscriptionStatus(string subscriptionAlternateId);
     }

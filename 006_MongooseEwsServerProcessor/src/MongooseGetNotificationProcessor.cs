@@ -126,7 +126,7 @@ namespace Mongoose.Ews.Server.Processor
                         var ae = this.DataAdapter.AlarmEvents.FirstOrDefault(x => x.AlternateId == ni.AlarmChanged.AlternateId);
                         if (ae != null)
                         {
-                            // Alarm events here are always converted as version Ews1, whatever
+                            // Alarm events here are always converted as version Ews11, whatever
                             // version the request used.
                             events.AlarmEvents.AlarmEvent.Add(ae.AsAlarmEventsType(EwsVersion.Ews11));
                         }
@@ -211,7 +211,7 @@ namespace Mongoose.Ews.Server.Processor
         protected override EwsSubscriptionStatusEnum GetSubscriptionStatus(string subscriptionAlternateId)
         {
             this._subscription = this.DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
-            // An unknown subscription is reported as NotActive, and _subscription stays null.
+            // An unknown subscription is reported as Invalid, and _subscription stays null.
             return this._subscription == null ? EwsSubscriptionStatusEnum.Invalid : this._subscription.Status;
         }
 

@@ -79,7 +79,7 @@ namespace Mongoose.Ews.Server.Processor
         protected override EwsSubscriptionStatusEnum GetSubscriptionStatus(string subscriptionAlternateId)
         {
             _subscription = DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
-            // A missing subscription is reported as Unknown instead of null.
+            // A missing subscription is reported as Invalid instead of null.
             return _subscription?.Status ?? EwsSubscriptionStatusEnum.Invalid;
         }
 

@@ -212,7 +212,7 @@ namespace Mongoose.Ews.Server.Processor
             // Results reported as successful are checked again against what the data adapter
             // actually attached to the new subscription.
             var subscriptionItems = DataAdapter.SubscriptionItems.Where(x => x.SubscriptionId == subscription.Id);
-            // A found item that the subscription did not take is turned into an ItemDoesNotExists
+            // A found item that the subscription did not take is turned into an Invalid_Id
             // failure, so the response only claims items that are really subscribed.
             foreach (var resultType in resultTypeList.Where(resultType => resultType.Success && !subscriptionItems.Any(x => x.AlternateId == resultType.Id)))
             {
@@ -322,7 +322,7 @@ namespace Mongoose.Ews.Server.Processor
         private ResultType CreateResultType(string alternateId, EwsCommonDataItem<int> serverItem)
         {
             // A null item means the id was not found and gives a failed result carrying the
-            // ItemDoesNotExists message.
+            // Invalid_Id message.
             if (serverItem == null)
             {
                 return new ResultType

@@ -113,7 +113,7 @@ namespace Mongoose.Ews.Server.Processor
             catch (Exception ex)
             {
                 // Every failure is logged and reported to the client as the generic
-                // OperationFailed fault, so the original exception never reaches the caller.
+                // Operation_Failed fault, so the original exception never reaches the caller.
                 Logger.LogError(LogCategory.EwsServe, ex);
                 throw MessageFactory.CreateFaultException(SoapFaultCodes.Operation_Failed);
             }
@@ -128,7 +128,7 @@ namespace Mongoose.Ews.Server.Processor
         protected override EwsSubscriptionStatusEnum GetSubscriptionStatus(string subscriptionAlternateId)
         {
             _subscription = DataAdapter.Subscriptions.FirstOrDefault(x => x.AlternateId == subscriptionAlternateId);
-            // An unknown id gives the None status and leaves _subscription null.
+            // An unknown id gives the Invalid status and leaves _subscription null.
             return _subscription?.Status ?? EwsSubscriptionStatusEnum.Invalid;
         }
         #endregion

@@ -133,7 +133,6 @@ namespace Mongoose.Ews.Server.Data
             var alarmEvent = modelBuilder.Entity<EwsAlarmEvent>();
             alarmEvent.HasOne(x => x.Source).WithMany().OnDelete(DeleteBehavior.Cascade);
             alarmEvent.HasOne(x => x.Type).WithMany().OnDelete(DeleteBehavior.SetNull);
-            NoCase(alarmEvent.Property(x => x.AlternateId));
 
             NoCase(modelBuilder.Entity<EwsAlarmEventType>().Property(x => x.Name));
 
@@ -146,7 +145,7 @@ namespace Mongoose.Ews.Server.Data
             notificationItem.OwnsOne(x => x.HierarchyChanged);
             notificationItem.OwnsOne(x => x.AlarmChanged);
 
-            foreach (var type in new[] { typeof(EwsContainerItem), typeof(EwsValueItem), typeof(EwsHistoryItem), typeof(EwsAlarmItem), typeof(EwsEnumItem), typeof(EwsSubscriptionItem) })
+            foreach (var type in new[] { typeof(EwsContainerItem), typeof(EwsValueItem), typeof(EwsHistoryItem), typeof(EwsAlarmItem), typeof(EwsAlarmEvent), typeof(EwsEnumItem), typeof(EwsSubscriptionItem) })
                 NoCase(modelBuilder.Entity(type).Property(nameof(EwsContainerItem.AlternateId)));
 
             // The indexes the entities declare with EF6's [Index].

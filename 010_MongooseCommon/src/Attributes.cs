@@ -64,12 +64,8 @@ namespace Mongoose.Common.Attributes
             MinLength = minLength;
         }
 
-        public CollectionLengthAttribute(int minLength, int maxLength) : this(minLength)
-        {
-            MaxLength = maxLength;
-        }
-
         public int MinLength { get; }
+        /// <summary>Read by the configuration, where null stands for no upper limit; no caller sets one.</summary>
         public int? MaxLength { get; }
     }
 
@@ -87,11 +83,10 @@ namespace Mongoose.Common.Attributes
         {
             ChildProperty = childProperty;
             Names = names ?? new string[0];
-            MinLength = Names.Count();
         }
 
         public string ChildProperty { get; }
-        public int MinLength { get; }
+        public int MinLength => Names.Count();
         public IEnumerable<string> Names { get; }
     }
 

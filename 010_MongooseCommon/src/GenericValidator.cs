@@ -50,7 +50,7 @@ namespace Mongoose.Common
                 if (value is IEnumerable collection)
                 {
                     var members = collection.Cast<object>().ToList();
-                    if (collectionLength != null && (members.Count < collectionLength.MinLength || members.Count > (collectionLength.MaxLength ?? int.MaxValue)))
+                    if (collectionLength != null && members.Count < collectionLength.MinLength)
                         prompts.Add(new Prompt { Message = $"{property.Name} must hold at least {collectionLength.MinLength} member(s).", Severity = PromptSeverity.Error });
                     foreach (var member in members.Where(m => m is ITraversable))
                         ValidateItem(member, prompts, visited);

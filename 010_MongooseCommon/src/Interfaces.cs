@@ -38,8 +38,7 @@ namespace Mongoose.Common
     /// <summary>How a processor run was started.</summary>
     public enum ProcessorExecutionMode
     {
-        Normal,
-        Test
+        Normal
     }
 
     /// <summary>A processor that runs until it is cancelled.</summary>

@@ -6,8 +6,6 @@ namespace Mongoose.Common
     public enum PromptSeverity
     {
         Trace,
-        Information,
-        Warning,
         Error,
         Critical
     }

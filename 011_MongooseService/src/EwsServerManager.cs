@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Mongoose.Common;
-using Mongoose.Common.Data.Licensing;
 using Mongoose.Ews.Server.Data;
 
 namespace Mongoose.Service
@@ -16,19 +15,18 @@ namespace Mongoose.Service
     {
         private readonly Dictionary<int, EwsServiceHost> _hosts = new Dictionary<int, EwsServiceHost>();
 
-        public TimeSpan PollInterval { get; set; } = TimeSpan.FromSeconds(2);
+        private static readonly TimeSpan PollInterval = TimeSpan.FromSeconds(2);
 
         public void Run(CancellationToken token)
         {
             using (var store = NewStore())
             {
                 // Hosts from an earlier run are gone, so no server is running now.
-                foreach (var server in ((IEwsServerDataSource)store).Items.Where(s => s.IsRunning).ToList())
+                foreach (var server in store.Items.Where(s => s.IsRunning).ToList())
                     server.IsRunning = false;
-                ((IEwsServerDataSource)store).Save();
-                foreach (var server in ((IEwsServerDataSource)store).Items.Where(s => s.IsAutoStart).ToList())
+                foreach (var server in store.Items.Where(s => s.IsAutoStart).ToList())
                     Start(server);
-                ((IEwsServerDataSource)store).Save();
+                store.Save();
             }
             do
             {
@@ -37,7 +35,7 @@ namespace Mongoose.Service
                     var requests = ((IEwsServerRequestDataSource)store).Items.Where(r => r.Resolution == EwsServerRequestResolution.Pending).OrderBy(r => r.RequestedOn).ToList();
                     foreach (var request in requests)
                     {
-                        var server = ((IEwsServerDataSource)store).Items.FirstOrDefault(s => s.Id == request.EwsServerId);
+                        var server = store.Items.FirstOrDefault(s => s.Id == request.EwsServerId);
                         var done = server != null && (request.RequestType == EwsServerRequestType.Start ? Start(server) : Stop(server));
                         request.Resolution = done ? EwsServerRequestResolution.Completed : EwsServerRequestResolution.Failed;
                         request.CompletedOn = DateTime.UtcNow;
@@ -57,12 +55,8 @@ namespace Mongoose.Service
             try
             {
                 host = ActivatorHelper.ActivateObject<EwsServiceHost>(server.AssemblyFile, server.ClassName, out _, server);
-                if (host.IsLicensed)
-                {
-                    var license = MongooseObjectFactory.Current.GetInstance<ILicenseEnforcer>().LoadLicense(((ILicensable)host).GetType());
-                    if (host.ValidateCustomLicenseFeatures(license).Any(p => p.Severity == PromptSeverity.Error))
-                        throw new UnauthorizedAccessException("The licence does not allow this server.");
-                }
+                if (host.IsLicensed && Program.LicenceErrors(host).Any())
+                    throw new UnauthorizedAccessException("The licence does not allow this server.");
                 OpenOnOwnThread(host);
                 _hosts[server.Id] = host;
                 Console.WriteLine($"[EWS] server '{server.Name}' open at {server.Address}");

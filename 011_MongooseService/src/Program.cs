@@ -66,8 +66,7 @@ namespace Mongoose.Service
                 return true;
             try
             {
-                var license = MongooseObjectFactory.Current.GetInstance<ILicenseEnforcer>().LoadLicense(processor.GetType());
-                var errors = processor.ValidateCustomLicenseFeatures(license).Where(p => p.Severity == PromptSeverity.Error).ToList();
+                var errors = LicenceErrors(processor);
                 errors.ForEach(p => Console.WriteLine($"[{configuration.Name}] {p}"));
                 return errors.Count == 0;
             }
@@ -76,6 +75,16 @@ namespace Mongoose.Service
                 Console.WriteLine($"[{configuration.Name}] not licensed: {e.Message}");
                 return false;
             }
+        }
+
+        /// <summary>
+        /// The error prompts of the licence the licence server gives the extension; a refused
+        /// licence throws.
+        /// </summary>
+        internal static List<Prompt> LicenceErrors(ILicensable extension)
+        {
+            var license = MongooseObjectFactory.Current.GetInstance<ILicenseEnforcer>().LoadLicense(extension.GetType());
+            return extension.ValidateCustomLicenseFeatures(license).Where(p => p.Severity == PromptSeverity.Error).ToList();
         }
 
         private static void RunProcessor(ProcessConfiguration configuration, CancellationToken token)

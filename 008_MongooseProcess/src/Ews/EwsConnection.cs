@@ -42,7 +42,7 @@ namespace Mongoose.Process.Ews
 					{
 						PriorityFrom = priorityFrom?.ToString(),
 						PriorityTo = priorityTo?.ToString(),
-						Types = types != null && types.Length > 0 ? types : null
+						Types = types.Length > 0 ? types : null
 					}
 				},
 				Expires = TimeSpan.FromMinutes(expirationInMinutes).ToDuration(),

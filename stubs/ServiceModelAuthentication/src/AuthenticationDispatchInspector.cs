@@ -64,22 +64,11 @@ namespace System.ServiceModel.Description
         return;
       }
 
-      // Headers the managers set on success (e.g. Set-Cookie) go out with the operation's reply.
-      object existing;
-      if (!reply.Properties.TryGetValue(HttpResponseMessageProperty.Name, out existing))
+      // Headers the managers set on success (e.g. Set-Cookie) go out with the operation's reply;
+      // where Mono already copied the outgoing properties, the reply holds this same property.
+      if (!reply.Properties.ContainsKey(HttpResponseMessageProperty.Name))
       {
         reply.Properties[HttpResponseMessageProperty.Name] = outcome.ResponseProperty;
-      }
-      else if (!ReferenceEquals(existing, outcome.ResponseProperty))
-      {
-        var replyProperty = (HttpResponseMessageProperty)existing;
-        foreach (var key in outcome.ResponseProperty.Headers.AllKeys)
-        {
-          foreach (var value in outcome.ResponseProperty.Headers.GetValues(key) ?? new string[0])
-          {
-            replyProperty.Headers.Add(key, value);
-          }
-        }
       }
     }
 
