@@ -18,9 +18,10 @@ namespace Mongoose.Ews.Server.Data
         public static CultureInfo InvariantCulture => CultureInfo.InvariantCulture;
 
         /// <summary>
-        /// Round-trip (ISO 8601) format of DateTime values; UTC values end with Z.
+        /// ISO 8601 format of DateTime values, which hold UTC times: the clock time is written
+        /// with Z whatever the value's Kind.
         /// </summary>
-        public static string ValueItemDateFormat => "o";
+        public static string ValueItemDateFormat => "yyyy'-'MM'-'dd'T'HH':'mm':'ss'.'fffffff'Z'";
 
         public string NormalizedValue { get; private set; }
 

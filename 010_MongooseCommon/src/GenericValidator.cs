@@ -38,7 +38,9 @@ namespace Mongoose.Common
             }
             prompts.AddRange(results.Select(r => new Prompt { Message = r.ErrorMessage, Severity = PromptSeverity.Error }));
 
-            foreach (var property in item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            // Only properties that can hold an ITraversable or a collection are read, so no other
+            // getter (e.g. one that connects somewhere) runs during validation.
+            foreach (var property in item.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanRead && p.GetIndexParameters().Length == 0 && !p.PropertyType.IsValueType && p.PropertyType != typeof(string)))
             {
                 var attributes = property.GetCustomAttributes(true);
                 if (attributes.Any(a => a is NotTraverseableAttribute || a is ConfigurationIgnoreAttribute))

@@ -121,6 +121,31 @@ namespace Tests.Bookings
         }
 
         [Test]
+        public void RunRefusedByValidationLeavesTheStoreEmpty()
+        {
+            var file = Path.ChangeExtension(_dbFile, ".refused.db");
+            MongooseObjectFactory.Current.Register<IEwsServerDataSource>(() => new EwsServerDataContext(file));
+            try
+            {
+                var processor = CreateTestableProcessor();
+                processor.AppName = "";
+                CollectionAssert.Contains(this.RunTestableProcessor(processor).Select(p => p.Message), "The AppName field is required.");
+                using (var store = new EwsServerDataContext(file))
+                {
+                    Assert.IsEmpty(((IEwsServerDataSource)store).Items);
+                    Assert.IsEmpty(((IEwsValueItemDataSource)store).Items);
+                    Assert.IsEmpty(((IEwsServerRequestDataSource)store).Items);
+                }
+            }
+            finally
+            {
+                var dbFile = _dbFile;
+                MongooseObjectFactory.Current.Register<IEwsServerDataSource>(() => new EwsServerDataContext(dbFile));
+                File.Delete(file);
+            }
+        }
+
+        [Test]
         public void ExecuteTest()
         {
             // First run: ROOM1 booked now, ROOM2 later today, ROOM3 a back-to-back pair whose second

@@ -194,6 +194,9 @@ namespace Tests.Data
             var history = _adapter.AddHistoryItem("H1", "History", "d", point);
             var fixedPoint = _adapter.AddValueItem(new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc), "V2", "When", "d", EwsValueWriteableEnum.Writeable, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "");
             Assert.AreEqual("2024-01-02T03:04:05.0000000Z", fixedPoint.Value);
+            // A DateTime value holds a UTC time: its clock time is stored with Z whatever its Kind.
+            foreach (var kind in new[] { DateTimeKind.Local, DateTimeKind.Unspecified })
+                Assert.AreEqual("2024-01-02T03:04:05.0000000Z", _adapter.ModifyValueItemValue(fixedPoint, new DateTime(2024, 1, 2, 3, 4, 5, kind)).Value, kind.ToString());
 
             _adapter.ModifyValueItemValue(point, 2.5);
             _adapter.ForceValueItem("V1", 3.25);
