@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -43,6 +44,9 @@ namespace Mongoose.Service
                 }
             }
             Console.WriteLine("Host stopped.");
+            // Mono's RabbitMQ provider of System.Messaging leaves the threads of its pooled
+            // connections running, which would keep the process alive.
+            Environment.Exit(0);
             return 0;
         }
 
@@ -87,14 +91,29 @@ namespace Mongoose.Service
             return extension.ValidateCustomLicenseFeatures(license).Where(p => p.Severity == PromptSeverity.Error).ToList();
         }
 
+        /// <summary>
+        /// Runs a configuration on its schedule with a fresh processor for each run, disposed after
+        /// it: what must outlast a run lives in the cache or the processor value source. A
+        /// configuration whose schedule is invalid or that cannot be instantiated is reported and
+        /// not run.
+        /// </summary>
         private static void RunProcessor(ProcessConfiguration configuration, CancellationToken token)
         {
-            using (var processor = configuration.InstantiateInstance())
+            var scheduleErrors = configuration.RunsOnSchedule ? configuration.Schedule?.Validate(new ValidationContext(configuration.Schedule))?.ToList() : null;
+            if (scheduleErrors?.Count > 0)
             {
-                if (!IsAllowedToRun(configuration, processor))
+                scheduleErrors.ForEach(r => Console.WriteLine($"[{configuration.Name}] not run: {r.ErrorMessage}"));
+                return;
+            }
+            try
+            {
+                using (var processor = configuration.InstantiateInstance())
                 {
-                    Console.WriteLine($"[{configuration.Name}] refused: the processor is not run.");
-                    return;
+                    if (!IsAllowedToRun(configuration, processor))
+                    {
+                        Console.WriteLine($"[{configuration.Name}] refused: the processor is not run.");
+                        return;
+                    }
                 }
                 var interval = TimeSpan.FromSeconds(configuration.Schedule?.IntervalPattern?.Interval ?? 60);
                 var next = configuration.RunsOnStart ? DateTime.Now : configuration.Schedule?.StartDate ?? DateTime.Now;
@@ -103,14 +122,23 @@ namespace Mongoose.Service
                     var wait = next - DateTime.Now;
                     if (wait > TimeSpan.Zero && token.WaitHandle.WaitOne(wait))
                         break;
-                    var result = ((Processor)processor).Execute(token, ProcessorExecutionMode.Normal);
-                    Console.WriteLine($"[{configuration.Name}] run finished, success={result.Success}");
-                    result.Prompts.ForEach(p => Console.WriteLine($"[{configuration.Name}] {p}"));
+                    using (var processor = (Processor)configuration.InstantiateInstance())
+                    {
+                        var result = processor.Execute(token, ProcessorExecutionMode.Normal);
+                        Console.WriteLine($"[{configuration.Name}] run finished, success={result.Success}");
+                        result.Prompts.ForEach(p => Console.WriteLine($"[{configuration.Name}] {p}"));
+                    }
                     if (!configuration.RunsOnSchedule)
                         break;
-                    while (next <= DateTime.Now)
+                    // WaitOne may return just before next, so a short run moves next on as well.
+                    do
                         next += interval;
+                    while (next <= DateTime.Now);
                 }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine($"[{configuration.Name}] not run: {e.Message}");
             }
         }
     }

@@ -140,11 +140,15 @@ namespace Mongoose.Process.Queue
                 return;
             }
 
-            // If Send throws, the transaction is neither committed nor aborted here.
-            var messageQueueTransaction = new MessageQueueTransaction();
-            messageQueueTransaction.Begin();
-            MessageQueue.Send(dataItem, messageQueueTransaction);
-            messageQueueTransaction.Commit();
+            // If Send throws, the transaction is disposed without a commit. Disposing it returns its
+            // connection at once, not at finalization (Mono's RabbitMQ provider holds one per
+            // transaction).
+            using (var messageQueueTransaction = new MessageQueueTransaction())
+            {
+                messageQueueTransaction.Begin();
+                MessageQueue.Send(dataItem, messageQueueTransaction);
+                messageQueueTransaction.Commit();
+            }
             Logger.LogInfo(LogCategory.Processor, Name, "Item enqued!", dataItem);
         }
 
