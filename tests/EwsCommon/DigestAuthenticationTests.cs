@@ -64,6 +64,13 @@ namespace Tests.EwsCommon
         }
 
         [Test]
+        public void Sha512256IsTheStandardTruncatedVariant()
+        {
+            // SHA-512/256 of "abc" (FIPS 180-4): its own initial values, not the start of SHA-512's digest.
+            Assert.AreEqual("53048e2681941ef99b2e29b76b4c7dabe4c2d0c634fc6d46e0e2f13107e7af23", DigestHelper.HashSha512256BinHex("abc"));
+        }
+
+        [Test]
         public void ManagersChallengeWithEveryAlgorithmThenInstallThePrincipal()
         {
             var authentication = new TestAuthenticationManager();

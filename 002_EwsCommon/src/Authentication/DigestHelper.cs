@@ -184,21 +184,23 @@ namespace Ews.Common.Authentication
 
     public static string HashMd5BinHex(string value)
     {
-      return HashBinHex(new System.Security.Cryptography.MD5CryptoServiceProvider().ComputeHash, value);
+      using (var md5 = new System.Security.Cryptography.MD5CryptoServiceProvider())
+        return HashBinHex(md5.ComputeHash, value);
     }
 
 
     public static string HashSha256BinHex(string value)
     {
-      return HashBinHex(new System.Security.Cryptography.SHA256CryptoServiceProvider().ComputeHash, value);
+      using (var sha256 = new System.Security.Cryptography.SHA256CryptoServiceProvider())
+        return HashBinHex(sha256.ComputeHash, value);
     }
 
 
     public static string HashSha512256BinHex(string value)
     {
-      // Takes the first 64 hex characters, 32 bytes, of the 128-character SHA-512 digest, which is
-      // what the header value SHA-512-256 names.
-      return HashBinHex(new System.Security.Cryptography.SHA512CryptoServiceProvider().ComputeHash, value).Substring(0, 64);
+      // SHA-512/256, which the header value SHA-512-256 names: SHA-512 with its own initial values,
+      // cut to 32 bytes. The framework has no such hash, so BouncyCastle's is used.
+      return HashBinHex(bytes => Org.BouncyCastle.Security.DigestUtilities.CalculateDigest("SHA-512/256", bytes), value);
     }
 
 
