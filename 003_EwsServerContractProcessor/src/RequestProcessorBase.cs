@@ -49,14 +49,13 @@ namespace Ews.Server.Contract.Processor
             {
                 // The page size always comes from the provider, overwriting anything the client
                 // sent.
-                var pagedRequest = request.GetInnerRequest() as IPagedRequest;
+                var pagedRequest = request?.GetInnerRequest() as IPagedRequest;
                 if (pagedRequest != null)
                 {
                     pagedRequest.PageSize = InformationProvider.PageSize;
                 }
 
-                // GetInnerRequest is already called on request above, so the null-conditional here
-                // does not protect against a null request.
+                // A null request gets as far as validation, which refuses it as invalid.
                 Logger.LogDebug(InformationProvider.LogCategory, Method, transactionId, "Request", request?.ToJSON());
 
                 OnProcessRequestStarted(request);
