@@ -123,12 +123,13 @@ namespace Mongoose.Configuration
 		/// <returns>A new <see cref="ParameterSet"/> that is a deep copy of this instance.</returns>
 		public ParameterSet Clone()
 		{
-			// Only the scalar fields are copied. Id, VisibilityRaw and the parent keys and
+			// The scalar fields and the visibility rules are copied. Id and the parent keys and
 			// navigations are left at their defaults on the copy.
 			var oParameterSet = new ParameterSet
 			{
 				Name = this.Name,
 				Tooltip = this.Tooltip,
+				VisibilityRaw = this.VisibilityRaw,
 				IsCollection = this.IsCollection,
 				AssemblyFile = this.AssemblyFile,
 				ClassName = this.ClassName,

@@ -161,9 +161,10 @@ namespace Mongoose.Configuration
                         // A generic collections should only have a single unnamed parameter set
                         var elementType = entityType.GenericTypeArguments[0];
 
-                        // Primitives and strings are stored as a single parameter, so only
+                        // Value types other than enums (primitives, strings, decimals, dates, guids
+                        // and their nullables) are stored as a single parameter, so only
                         // Parameters[0] is read; an empty parameter list throws.
-                        if (elementType.IsPrimitive || elementType.Name == "String")
+                        if (!elementType.IsEnum && ObjectExaminer.IsValueType(elementType))
                         {
                             object boxedValue = ObjectExaminer.BoxValueIntoType(parameterSet.Parameters[0].Value, elementType);
                             entityType.GetMethod("Add").Invoke(entity, new[] { boxedValue });
@@ -378,7 +379,7 @@ namespace Mongoose.Configuration
                     subParamSet.ParameterSets = new List<ParameterSet>();
 
                     // Figure out the type of elements in the collection
-                    var collectionElementType = type.IsArray ? type : type.GenericTypeArguments[0];
+                    var collectionElementType = type.IsArray ? type.GetElementType() : type.GenericTypeArguments[0];
 
                     subParamSet.ClassName = type.IsArray ? collectionElementType.FullName.Replace("[]", string.Empty) : collectionElementType.FullName;
 
@@ -548,6 +549,7 @@ namespace Mongoose.Configuration
                     destinationParam.Minimum = sourceParam.Minimum;
                     destinationParam.Maximum = sourceParam.Maximum;
                     destinationParam.IsEncrypted = sourceParam.IsEncrypted;
+                    destinationParam.Vector = sourceParam.Vector;
                     destinationParam.GetsEncrypted = sourceParam.GetsEncrypted;
                 }
             }

@@ -170,7 +170,9 @@ namespace Mongoose.Configuration
                 Minimum = Minimum,
                 Maximum = Maximum,
                 IsEncrypted = IsEncrypted,
-                GetsEncrypted = GetsEncrypted
+                GetsEncrypted = GetsEncrypted,
+                Vector = Vector,
+                VisibilityRaw = VisibilityRaw
             };
         }
 

@@ -65,6 +65,8 @@ namespace Tests.Configuration
 
         public List<string> Tags { get; set; }
 
+        public List<decimal> Rates { get; set; }
+
         [CollectionLength(2)]
         public List<TestTarget> Targets { get; set; }
 
@@ -91,6 +93,12 @@ namespace Tests.Configuration
         public string Address { get; set; }
 
         public int Port { get; set; }
+    }
+
+    public class TestLevels : ITraversable
+    {
+        [CollectionLength(1)]
+        public int[] Levels { get; set; }
     }
 
     public class TestPointList : ITraversable

@@ -52,6 +52,10 @@ namespace Tests.Configuration
             var points = Set(Set(config, "Readings"), "Points");
             Assert.AreEqual(2, points.Minimum);
             CollectionAssert.AreEqual(new[] { "Inlet", "Outlet" }, points.ParameterSets.Select(x => Param(x, "Name").Value));
+
+            // An array's required members are described by its element type.
+            var level = Set(ConfigurationBase.CreateParameterSetForCollectionMember(typeof(TestLevels)), "Levels").ParameterSets.Single();
+            Assert.AreEqual(typeof(int).AssemblyQualifiedName, Param(level, "Value").Type);
         }
 
         [Test]
@@ -63,6 +67,8 @@ namespace Tests.Configuration
             Param(config, "Mode").Value = "Slow";
             Set(config, "Tags").ParameterSets.Add(ConfigurationBase.CreateParameterSetForCollectionMember(typeof(string)));
             Param(Set(config, "Tags").ParameterSets[0], "Value").Value = "north";
+            Set(config, "Rates").ParameterSets.Add(ConfigurationBase.CreateParameterSetForCollectionMember(typeof(decimal)));
+            Param(Set(config, "Rates").ParameterSets[0], "Value").Value = "2.5";
             Param(Set(config, "Targets").ParameterSets[1], "Address").Value = "localhost";
             Param(Set(config, "Primary"), "Port").Value = "8080";
 
@@ -75,6 +81,7 @@ namespace Tests.Configuration
             Assert.IsNull(processor.Limit);
             Assert.AreEqual(TestMode.Slow, processor.Mode);
             CollectionAssert.AreEqual(new[] { "north" }, processor.Tags);
+            CollectionAssert.AreEqual(new[] { 2.5m }, processor.Rates);
             Assert.AreEqual(new[] { null, "localhost" }, processor.Targets.Select(x => x.Address).ToArray());
             // Nested objects the processor does not create itself are attached to it.
             Assert.AreEqual(8080, processor.Primary.Port);
@@ -103,6 +110,8 @@ namespace Tests.Configuration
             Param(Set(stored, "Primary"), "Port").Maximum = "1";
             var current = ProcessConfiguration.ExtractConfiguration(typeof(SampleProcessor));
             Param(current, "Source").Tooltip = "New tip";
+            Param(current, "Password").IsEncrypted = true;
+            Param(current, "Password").Vector = "vector";
 
             stored.Synchronize(current);
 
@@ -110,15 +119,28 @@ namespace Tests.Configuration
             CollectionAssert.AreEquivalent(current.Parameters.Select(x => x.Name), stored.Parameters.Select(x => x.Name));
             Assert.AreEqual(7, Param(stored, "Interval").ParentProcessConfigurationId);
             Assert.AreEqual("New tip", Param(stored, "Source").Tooltip);
+            Assert.AreEqual("vector", Param(stored, "Password").Vector);
             Assert.IsNull(Param(Set(stored, "Primary"), "Port").Maximum);
         }
 
         [Test]
         public void CloneCopiesAParameterSetDeeply()
         {
-            var readings = Set(ProcessConfiguration.ExtractConfiguration(typeof(SampleProcessor)), "Readings");
+            var config = ProcessConfiguration.ExtractConfiguration(typeof(SampleProcessor));
+            var readings = Set(config, "Readings");
+            readings.Visibility = Param(config, "FastNote").Visibility;
+            var password = Param(config, "Password");
+            password.Value = "cipher";
+            password.IsEncrypted = true;
+            password.Vector = "vector";
 
             var copy = readings.Clone();
+            var passwordCopy = password.Clone();
+            var noteCopy = Param(config, "FastNote").Clone();
+
+            Assert.AreEqual("Mode", copy.Visibility.VisibleProperties.Single().PropertyName);
+            Assert.AreEqual("Mode", noteCopy.Visibility.VisibleProperties.Single().PropertyName);
+            Assert.AreEqual(new object[] { "cipher", true, "vector" }, new object[] { passwordCopy.Value, passwordCopy.IsEncrypted, passwordCopy.Vector });
 
             var points = Set(copy, "Points");
             Assert.AreNotSame(Set(readings, "Points"), points);
