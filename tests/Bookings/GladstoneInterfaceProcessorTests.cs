@@ -88,8 +88,8 @@ namespace Tests.Bookings
 
         static DateTime Now() => new DateTime(DateTime.Now.Ticks / TimeSpan.TicksPerSecond * TimeSpan.TicksPerSecond);
 
-        // The processor publishes booking times shifted by the whole hours of the UTC offset.
-        static DateTime Published(DateTime local) => local.AddHours((DateTime.UtcNow - DateTime.Now).Hours);
+        // The processor publishes booking times in UTC.
+        static DateTime Published(DateTime local) => local.ToUniversalTime();
 
         static string Row(string activity, string group, DateTime start, DateTime end, string resourceGroup, string rooms) =>
             string.Join(",", activity, group, start.ToString("s"), end.ToString("s"), resourceGroup, rooms);

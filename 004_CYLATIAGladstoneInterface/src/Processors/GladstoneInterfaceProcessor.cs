@@ -249,11 +249,6 @@ namespace CYLATIA.GladstoneInterface.Processors
                     {
                         try
                         {
-                            // UtcNow minus Now gives the local zone's offset with the sign
-                            // reversed. In UTC+10 it is -10 hours, so AddHours(Hours) turns local
-                            // time into UTC. Only whole hours are used, so the minutes of a
-                            // half-hour zone are dropped.
-                            var EpochSboTimeDifference = System.DateTime.UtcNow - System.DateTime.Now;
                             // The check uses the alternate id, but the lookup below matches on
                             // Name. Both constants must keep naming the same item, or the lookup
                             // returns null.
@@ -263,13 +258,13 @@ namespace CYLATIA.GladstoneInterface.Processors
                                 // The timestamp is refreshed only when the booking sheet came back
                                 // with Opening Times. An otherwise successful call without them
                                 // leaves the previous value in place.
-                                DataAdapter.ModifyValueItemValue(timestampObj, DateTime.Now.AddHours(EpochSboTimeDifference.Hours));
+                                DataAdapter.ModifyValueItemValue(timestampObj, DateTime.UtcNow);
                                 Console.WriteLine(String.Format("Time Updated: {0}", System.DateTime.Now));
                             }
                             else
                             {
                                 var newObj = DataAdapter.AddValueItem(TimeStampAltId, TimeStampName, TimeStampDescription, Ews.Common.EwsValueTypeEnum.DateTime, Ews.Common.EwsValueWriteableEnum.ReadOnly, Ews.Common.EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "");
-                                DataAdapter.ModifyValueItemValue(newObj, DateTime.Now.AddHours(EpochSboTimeDifference.Hours));
+                                DataAdapter.ModifyValueItemValue(newObj, DateTime.UtcNow);
                             }
                         }
                         catch (Exception ex)
@@ -392,16 +387,14 @@ namespace CYLATIA.GladstoneInterface.Processors
                                     throw new Exception("Activity Results is null.");
                                 }
 
-                                var EpochSboTimeDifference = System.DateTime.UtcNow - System.DateTime.Now;
-
                                 var activityGroupIdObj = DataAdapter.ValueItems.Where(x => x.Parent.AlternateId == gId && x.Name == GroupId).FirstOrDefault();
                                 var StartTimeObj = DataAdapter.ValueItems.Where(x => x.Parent.AlternateId == gId && x.Name == StartTime).FirstOrDefault();
                                 var EndTimeObj = DataAdapter.ValueItems.Where(x => x.Parent.AlternateId == gId && x.Name == EndTime).FirstOrDefault();
 
                                 DataAdapter.ModifyValueItemValue(activityGroupIdObj, activityDetailsResult.ActivityGroupId);
                                 DataAdapter.ModifyValueItemValue(inUseObj, true);
-                                DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetail.StartDate.AddHours(EpochSboTimeDifference.Hours));
-                                DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetail.EndDate.AddHours(EpochSboTimeDifference.Hours));
+                                DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetail.StartDate.ToUniversalTime());
+                                DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetail.EndDate.ToUniversalTime());
                             }
                         }
                     }
@@ -440,12 +433,10 @@ namespace CYLATIA.GladstoneInterface.Processors
                             var StartTimeObj = DataAdapter.ValueItems.Where(x => x.Parent.AlternateId == gId && x.Name == StartTime).FirstOrDefault();
                             var EndTimeObj = DataAdapter.ValueItems.Where(x => x.Parent.AlternateId == gId && x.Name == EndTime).FirstOrDefault();
 
-                            var EpochSboTimeDifference = System.DateTime.UtcNow - System.DateTime.Now;
-
                             DataAdapter.ModifyValueItemValue(activityGroupIdObj, activityDetailsResult.ActivityGroupId);
                             DataAdapter.ModifyValueItemValue(inUseObj, true);
-                            DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetail.StartDate.AddHours(EpochSboTimeDifference.Hours));
-                            DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetail.EndDate.AddHours(EpochSboTimeDifference.Hours));
+                            DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetail.StartDate.ToUniversalTime());
+                            DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetail.EndDate.ToUniversalTime());
                         }
                     }
                     Console.WriteLine("Object created: " + room.ProductID);
@@ -566,7 +557,6 @@ namespace CYLATIA.GladstoneInterface.Processors
                     if (notInUseRoom != null)
                     {
                         SxL.Common.Logger.LogDebug(LogCategory.Processor, "Booking time not null Get Activity Details Result will be called.");
-                        var EpochSboTimeDifference2 = System.DateTime.UtcNow - System.DateTime.Now;
                         var bookingDetails = notInUseRoom.BookingsList.First();
                         var activityDetailsResult = GetActivityDetailsResult(bookingDetails);
                         if (activityDetailsResult == null)
@@ -574,8 +564,8 @@ namespace CYLATIA.GladstoneInterface.Processors
                             throw new Exception("Activity Results is null.");
                         }
                         DataAdapter.ModifyValueItemValue(activityGroupIdObj, activityDetailsResult.ActivityGroupId);
-                        DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetails.StartDate.AddHours(EpochSboTimeDifference2.Hours));
-                        DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetails.EndDate.AddHours(EpochSboTimeDifference2.Hours));
+                        DataAdapter.ModifyValueItemValue(StartTimeObj, bookingDetails.StartDate.ToUniversalTime());
+                        DataAdapter.ModifyValueItemValue(EndTimeObj, bookingDetails.EndDate.ToUniversalTime());
                     }
                     else
                     {
