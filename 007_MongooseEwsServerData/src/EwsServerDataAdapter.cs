@@ -346,6 +346,7 @@ namespace Mongoose.Ews.Server.Data {
       #region Common Members
 
       public void CreateDatabaseContext() {
+         ServerDb?.Dispose();
          ServerDb = MongooseObjectFactory.Current.GetInstance<IEwsServerDataSource>();
          ValueItemDb = ServerDb as IEwsValueItemDataSource;
          ContainerItemDb = ServerDb as IEwsContainerItemDataSource;
@@ -600,11 +601,11 @@ namespace Mongoose.Ews.Server.Data {
       public EwsServer ModifyServerName(string newName) {
          AssertIsConnected();
          AssertAutoCommit();
-         AssertEwsServerNameNotUsed(newName);
 
          EwsServer toModify = ServerDb.Items.FirstOrDefault(x => x.Id == Server.Id);
          AssertEntityNotDeleted(toModify);
          if (toModify.Name != newName) {
+            AssertEwsServerNameNotUsed(newName);
             toModify.Name = newName;
             ServerDb.Save();
          }
@@ -1590,7 +1591,7 @@ namespace Mongoose.Ews.Server.Data {
 
          return ModifyValueItemValue_Internal(toModify,
                                               newValue.HasValue
-                                                 ? newValue.Value.ToString(
+                                                 ? newValue.Value.ToUniversalTime().ToString(
                                                     EwsValueItemValueValidator.ValueItemDateFormat)
                                                  : null, newState);
       }
@@ -3546,6 +3547,7 @@ namespace Mongoose.Ews.Server.Data {
              ValueItems.Any(x => x.AlternateId == alternateId) ||
              AlarmItems.Any(x => x.AlternateId == alternateId) ||
              HistoryItems.Any(x => x.AlternateId == alternateId) ||
+             EnumItems.Any(x => x.AlternateId == alternateId) ||
              AlarmEvents.Any(x => x.AlternateId == alternateId)) {
             throw new ApplicationException(
                ReplaceTokens(string.Format(EwsServerDataAdapterErrors.AlternateIdAlreadyInUse, alternateId)));

@@ -180,7 +180,7 @@ namespace Tests.Bookings
                 Row("C2", "Pilates", now.AddMinutes(2).AddSeconds(1), now.AddMinutes(60), "MSWM918", "ROOM3"));
             this.RunExecuteTest();
 
-            AssertRoom("ROOM1", "No Group", false, now.AddDays(2), now.AddDays(2), 60);
+            AssertRoom("ROOM1", "No Group", false, Published(now.AddDays(2)), Published(now.AddDays(2)), 60);
             AssertRoom("ROOM2", "Yoga", true, Published(now.AddMinutes(-5)), Published(now.AddMinutes(25)));
             AssertRoom("ROOM3", "Spin", true, Published(now.AddMinutes(-10)), Published(now.AddMinutes(2)));
 

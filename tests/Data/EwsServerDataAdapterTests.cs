@@ -49,6 +49,22 @@ namespace Tests.Data
 
         static string Refusal(TestDelegate call) => Assert.Throws<ApplicationException>(call).Message;
 
+        /// <summary>
+        /// Runs the call with the process's local time zone set to the given one (Mono reads TZ).
+        /// </summary>
+        static void InZone(string zone, Action call)
+        {
+            var previous = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+            try { call(); }
+            finally
+            {
+                Environment.SetEnvironmentVariable("TZ", previous);
+                TimeZoneInfo.ClearCachedData();
+            }
+        }
+
         EwsValueItem AddDouble(string id, EwsContainerItem parent = null) =>
             _adapter.AddValueItem(1.5, id, id + "Name", "d", EwsValueWriteableEnum.Writeable, EwsValueForceableEnum.Forceable, EwsValueStateEnum.Good, "C", parent);
 
@@ -194,9 +210,14 @@ namespace Tests.Data
             var history = _adapter.AddHistoryItem("H1", "History", "d", point);
             var fixedPoint = _adapter.AddValueItem(new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc), "V2", "When", "d", EwsValueWriteableEnum.Writeable, EwsValueForceableEnum.NotForceable, EwsValueStateEnum.Good, "");
             Assert.AreEqual("2024-01-02T03:04:05.0000000Z", fixedPoint.Value);
-            // A DateTime value holds a UTC time: its clock time is stored with Z whatever its Kind.
-            foreach (var kind in new[] { DateTimeKind.Local, DateTimeKind.Unspecified })
-                Assert.AreEqual("2024-01-02T03:04:05.0000000Z", _adapter.ModifyValueItemValue(fixedPoint, new DateTime(2024, 1, 2, 3, 4, 5, kind)).Value, kind.ToString());
+            // A DateTime value holds a UTC time: a local one (Local or Unspecified) is converted on
+            // modify as on add, here in a zone west of UTC with a half hour.
+            InZone("America/St_Johns", () =>
+            {
+                var local = new DateTime(2024, 1, 2, 3, 4, 5, DateTimeKind.Utc).ToLocalTime();
+                foreach (var kind in new[] { DateTimeKind.Local, DateTimeKind.Unspecified })
+                    Assert.AreEqual("2024-01-02T03:04:05.0000000Z", _adapter.ModifyValueItemValue(fixedPoint, DateTime.SpecifyKind(local, kind)).Value, kind.ToString());
+            });
 
             _adapter.ModifyValueItemValue(point, 2.5);
             _adapter.ForceValueItem("V1", 3.25);
@@ -295,6 +316,7 @@ namespace Tests.Data
             _adapter.ModifyValueItemValue(mode, (int?)0);
             Assert.AreEqual("value is not an acceptable value for the configured enum", Refusal(() => _adapter.ModifyValueItemValue("V1", (int?)5)));
             Assert.AreEqual("EwsEnum with name 'modes' already exists within this EwsServer", Refusal(() => _adapter.AddEnumItem("E2", "modes")));
+            Assert.AreEqual("Alternate ID is already in use by another item", Refusal(() => AddDouble("E1")));
 
             // Swapping the enum of an enum item reads its current value as a number.
             var levels = _adapter.AddEnumItem("E2", "Levels");

@@ -570,8 +570,8 @@ namespace CYLATIA.GladstoneInterface.Processors
                     else
                     {
                         DataAdapter.ModifyValueItemValue(activityGroupIdObj, "No Group");
-                        // The "No Group" fallback does not apply the UTC offset, unlike the
-                        // booking times above. It writes local Now plus two days.
+                        // The "No Group" fallback writes local Now plus two days, which the adapter
+                        // stores in UTC.
                         DataAdapter.ModifyValueItemValue(StartTimeObj, DateTime.Now.AddDays(2));
                         DataAdapter.ModifyValueItemValue(EndTimeObj, DateTime.Now.AddDays(2));
                     }
