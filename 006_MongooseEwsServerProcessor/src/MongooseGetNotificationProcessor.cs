@@ -126,9 +126,7 @@ namespace Mongoose.Ews.Server.Processor
                         var ae = this.DataAdapter.AlarmEvents.FirstOrDefault(x => x.AlternateId == ni.AlarmChanged.AlternateId);
                         if (ae != null)
                         {
-                            // Alarm events here are always converted as version Ews11, whatever
-                            // version the request used.
-                            events.AlarmEvents.AlarmEvent.Add(ae.AsAlarmEventsType(EwsVersion.Ews11));
+                            events.AlarmEvents.AlarmEvent.Add(ae.AsAlarmEventsType(VersionOfRequest));
                         }
                     }
 

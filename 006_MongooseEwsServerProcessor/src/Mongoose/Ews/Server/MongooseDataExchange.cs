@@ -9,9 +9,9 @@ using Mongoose.Ews.Server.Processor;
 namespace Mongoose.Ews.Server
 {
   /// <summary>
-  /// Each property getter below builds a new information processor and reads its data adapter, so
-  /// every read resolves its dependencies again and sees the current settings rather than a cached
-  /// copy.
+  /// Each property getter below builds a new information processor, reads its data adapter and
+  /// disposes it, so every read resolves its dependencies again and sees the current settings
+  /// rather than a cached copy.
   /// </summary>
   public class MongooseDataExchange : DataExchangeBase<EwsAlarmEvent, EwsHistoryRecord, EwsNotificationItem>
   {
@@ -19,9 +19,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        // A fresh processor is built per read. A caller that reads several properties therefore
-        // builds several processors, and none of them is disposed here.
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedMethodNames;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.SupportedMethodNames;
+        }
       }
     }
 
@@ -29,7 +30,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerName;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.ServerName;
+        }
       }
     }
 
@@ -37,7 +41,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerId;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.ServerId;
+        }
       }
     }
 
@@ -45,7 +52,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.ServerVersion;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.ServerVersion;
+        }
       }
     }
 
@@ -53,7 +63,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedProfiles;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.SupportedProfiles;
+        }
       }
     }
 
@@ -61,7 +74,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedAlarmEventTypes;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.SupportedAlarmEventTypes;
+        }
       }
     }
 
@@ -69,7 +85,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.SupportedSystemEventTypes;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.SupportedSystemEventTypes;
+        }
       }
     }
 
@@ -77,7 +96,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.MetadataAllowed;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.MetadataAllowed;
+        }
       }
     }
 
@@ -85,7 +107,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.MaximumSubscriptionDurationInMinutes;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.MaximumSubscriptionDurationInMinutes;
+        }
       }
     }
 
@@ -93,7 +118,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.DefaultSubscriptionDuration;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.DefaultSubscriptionDuration;
+        }
       }
     }
 
@@ -101,7 +129,10 @@ namespace Mongoose.Ews.Server
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.PageSize;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.PageSize;
+        }
       }
     }
 
@@ -120,14 +151,20 @@ namespace Mongoose.Ews.Server
       {
         // The licensed flag comes from the data adapter, not from the service host, so the host
         // and this class can disagree.
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.IsLicensed;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.IsLicensed;
+        }
       }
     }
     public override Dictionary<string, string> CustomLicenseFeatures
     {
       get
       {
-        return new MongooseGetWebServiceInformationProcessor().DataAdapter.CustomLicenseFeatures;
+        using (var processor = new MongooseGetWebServiceInformationProcessor())
+        {
+          return processor.DataAdapter.CustomLicenseFeatures;
+        }
       }
     }
 
