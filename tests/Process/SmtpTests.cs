@@ -98,6 +98,15 @@ namespace Tests.Process
             StringAssert.Contains("X-Envelope-To: to@example.test,cc@example.test,bcc@example.test", text);
             StringAssert.Contains("Subject: Room 12 in use", text);
             StringAssert.Contains("Booked until 14:00.", text);
+
+            // Without Cc or Bcc lists the mail goes to its To addresses alone.
+            using (var email = CreateEmail(Password))
+            {
+                email.Cc = null;
+                email.Bcc = null;
+                Assert.IsTrue(email.SendEmail().Item1);
+            }
+            StringAssert.Contains("X-Envelope-To: to@example.test\r\n", File.ReadAllText(Path.Combine(_dir, "mail", "2.eml")));
         }
 
         [Test]

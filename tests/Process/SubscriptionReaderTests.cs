@@ -77,6 +77,17 @@ namespace Tests.Process
             Assert.IsTrue(lost.IsResubscribeRequired);
             CollectionAssert.IsEmpty(lost.CachedSubscribedItems);
             StringAssert.StartsWith("Invalid_Subscription", refused.Prompts.Single().Message);
+
+            // The caller resubscribes: the earlier read's error is not carried into this one.
+            lost.SubscriptionId = null;
+            lost.Ids.Add("Temp");
+            var again = lost.ReadData();
+            Assert.IsTrue(again.Success, string.Join("; ", again.Prompts.Select(x => x.Message)));
+
+            // Neither ids nor a subscription id: the first read is refused by validation alone.
+            var invalid = new SubscriptionReader { Address = Address, UserName = UserName, Password = Password }.ReadData();
+            Assert.IsFalse(invalid.Success);
+            Assert.AreEqual("You must set a list or IDs or supply a SubscriptionId to read.", invalid.Prompts.Single().Message);
         }
     }
 }

@@ -397,13 +397,13 @@ namespace Mongoose.Process.Ews
 		}
 
 		/// <summary>
-		/// Checks the fault subcode and then its own subcode, case-insensitively; a fault with no
-		/// subcode throws NullReferenceException here.
+		/// Checks the fault subcode and then its own subcode, case-insensitively; a missing level
+		/// counts as unknown.
 		/// </summary>
 		public bool GetEwsFaultSubCode(FaultException ex, out SoapFaultCodes soapFault)
 		{
-			if (Enum.TryParse(ex.Code.SubCode.Name, true, out soapFault)) return true;
-			if (Enum.TryParse(ex.Code.SubCode.SubCode.Name, true, out soapFault)) return true;
+			if (Enum.TryParse(ex.Code.SubCode?.Name, true, out soapFault)) return true;
+			if (Enum.TryParse(ex.Code.SubCode?.SubCode?.Name, true, out soapFault)) return true;
 			return false;
 		}
 

@@ -63,6 +63,11 @@ namespace Mongoose.Process.Queue
                 {
                     lock (QueueCreateLock)
                     {
+                        if (_messageQueue != null)
+                        {
+                            return _messageQueue;
+                        }
+
                         if (MessageQueue.Exists(Name))
                         {
                             _messageQueue = new MessageQueue(Name);
@@ -117,7 +122,7 @@ namespace Mongoose.Process.Queue
 
             try
             {
-                var queueCounter = new PerformanceCounter("MSMQ Queue", "Messages in Queue", ModifiedName);
+                using var queueCounter = new PerformanceCounter("MSMQ Queue", "Messages in Queue", ModifiedName);
 
                 var count = queueCounter.NextValue();
 

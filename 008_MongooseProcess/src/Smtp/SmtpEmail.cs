@@ -50,9 +50,8 @@ namespace Mongoose.Process.Smtp
                 Body = Body
             };
             To.ForEach(x => message.To.Add(new MailAddress(x)));
-            // Cc and Bcc must not be null, or ForEach throws. They have no initialiser here.
-            Cc.ForEach(x => message.CC.Add(new MailAddress(x)));
-            Bcc.ForEach(x => message.Bcc.Add(new MailAddress(x)));
+            Cc?.ForEach(x => message.CC.Add(new MailAddress(x)));
+            Bcc?.ForEach(x => message.Bcc.Add(new MailAddress(x)));
 
             return SendEmail(message);
         }
