@@ -17,7 +17,7 @@ namespace Mongoose.Process.Test {
     /// </summary>
     public static class ExtensionMethods {
         public static void RunCancelTest<TProcessor>(this IProcessorTestFixture<TProcessor> fixture) where TProcessor : Processor {
-            var processor = fixture.CreateTestableProcessor();
+            using var processor = fixture.CreateTestableProcessor();
             var tokenSource = new CancellationTokenSource();
 
             var task1 = Task.Factory.StartNew(() => { 
@@ -84,8 +84,7 @@ namespace Mongoose.Process.Test {
                 try {
                     task.Wait();
                     var result = task.Result;
-                    // A successful result returns at once; a failure with no prompts passes
-                    // without asserting.
+                    // A successful result returns at once; a failure fails the test.
                     if (result.Success)
                         return;
 
@@ -93,6 +92,7 @@ namespace Mongoose.Process.Test {
                     // why.
                     if (result.Prompts != null && result.Prompts.Count >= 1)
                         Assert.IsTrue(result.Success, result.Prompts[0].Message);
+                    Assert.Fail("The processor failed without a prompt.");
                 } catch (AggregateException ex) {
                     Assert.AreEqual(1, ex.InnerExceptions.Count);
                     ex.Handle(x => {
@@ -126,8 +126,9 @@ namespace Mongoose.Process.Test {
         /// cancelled by the timeout.
         /// </summary>
         public static List<Prompt> RunTestableProcessor<TProcessor>(this IProcessorTestFixture<TProcessor> fixture, TProcessor processor=default(TProcessor), int cancelTimeout = 60000) where TProcessor : Processor {
-            // get an instance of the processor
-            if (processor == null)
+            // get an instance of the processor; only one made here is disposed here
+            var isCreatedHere = processor == null;
+            if (isCreatedHere)
                 processor = fixture.CreateTestableProcessor();
 
             var tokenSource = new CancellationTokenSource();
@@ -161,6 +162,9 @@ namespace Mongoose.Process.Test {
                     Assert.Fail("Unexpected exception encountered: " + x.Message);
                     return false;
                 });
+            } finally {
+                if (isCreatedHere)
+                    processor.Dispose();
             }
 
             // Reached only when the exception handler accepted a cancellation.
