@@ -149,13 +149,16 @@ namespace Tests.Bookings
         public void ExecuteTest()
         {
             // First run: ROOM1 booked now, ROOM2 later today, ROOM3 a back-to-back pair whose second
-            // booking is still beyond the lead time; ROOM9's resource group is not asked for.
+            // booking is still beyond the lead time, ROOM4 booked earlier and later today; ROOM9's
+            // resource group is not asked for.
             var now = Now();
             WriteBookings(
                 Row("A1", "Squash", now.AddMinutes(-30), now.AddMinutes(30), "MF003C", "ROOM1"),
                 Row("B1", "Yoga", now.AddHours(2), now.AddHours(3), "MF003C", "ROOM2"),
                 Row("C1", "Spin", now.AddMinutes(-10), now.AddMinutes(20), "MSWM918", "ROOM3"),
                 Row("C2", "Pilates", now.AddMinutes(20).AddSeconds(1), now.AddMinutes(80), "MSWM918", "ROOM3"),
+                Row("D1", "Boxing", now.AddMinutes(-50), now.AddMinutes(-40), "MF003C", "ROOM4"),
+                Row("D2", "Tennis", now.AddHours(2), now.AddHours(3), "MF003C", "ROOM4"),
                 Row("X1", "Other", now.AddMinutes(-30), now.AddMinutes(30), "OTHER", "ROOM9"));
             this.RunExecuteTest();
 
@@ -170,6 +173,8 @@ namespace Tests.Bookings
             AssertRoom("ROOM1", "Squash", true, Published(now.AddMinutes(-30)), Published(now.AddMinutes(30)));
             AssertRoom("ROOM2", "Yoga", false, Published(now.AddHours(2)), Published(now.AddHours(3)));
             AssertRoom("ROOM3", "Spin", true, Published(now.AddMinutes(-10)), Published(now.AddMinutes(20)));
+            // A room not in use shows its next booking, not one that has ended.
+            AssertRoom("ROOM4", "Tennis", false, Published(now.AddHours(2)), Published(now.AddHours(3)));
 
             // Second run: ROOM1 is no longer booked, ROOM2's booking has begun, and ROOM3's second
             // booking now lies within the lead time but follows on, so the current one stays shown.

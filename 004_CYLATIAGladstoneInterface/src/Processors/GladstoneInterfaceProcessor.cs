@@ -278,11 +278,13 @@ namespace CYLATIA.GladstoneInterface.Processors
                 {
                     Console.WriteLine(String.Format("Get Booking request failed: {0}", ex));
                     Logger.LogError(LogCategory.Processor, string.Format("Get Booking request failed: {0}", ex));
-                    _client.Close();
+                    _client.Abort();
                     return new List<Prompt>
                     {
                     };
                 }
+
+                _client.Close();
 
                 // Rooms is a field that is never cleared, so bookings from every earlier run
                 // accumulate here. The in-use checks below then also see bookings that have
@@ -490,9 +492,10 @@ namespace CYLATIA.GladstoneInterface.Processors
                     if (roomId != null)
                     {
                         // Only the first entry is kept up to date. Its EndDate grows along each
-                        // chain of contiguous bookings.
+                        // chain of contiguous bookings. A booking that has ended gives way to the
+                        // next one.
                         var roomBookingsList = roomId.BookingsList.First();
-                        if (roomBookingsList.StartDate >= DateTime.Now.AddDays(1)) // Sets starting not in use room to next booking
+                        if (roomBookingsList.StartDate >= DateTime.Now.AddDays(1) || roomBookingsList.EndDate <= DateTime.Now) // Sets starting not in use room to next booking
                         {
                             roomBookingsList.ActivityId = bookingSummary.ActivityId;
                             roomBookingsList.StartDate = bookingSummary.StartDate;
@@ -597,7 +600,7 @@ namespace CYLATIA.GladstoneInterface.Processors
             };
 
             // A new client is created for every call, and the shared _client field is overwritten.
-            // On failure only this client is closed.
+            // It is closed after the call, or aborted if the call failed.
             _client = new BookingsSoapClient(SoapConfigurationName);
 
             var activityResult = new ActivityResults();
@@ -612,11 +615,12 @@ namespace CYLATIA.GladstoneInterface.Processors
             {
                 Console.WriteLine(string.Format("Get Activity Details request failed: {0}", ex));
                 Logger.LogError(LogCategory.Processor, string.Format("Get Activity Details request failed: {0}", ex));
-                _client.Close();
+                _client.Abort();
                 // A null return signals failure. Every caller throws when it receives null.
                 return null;
             }
 
+            _client.Close();
             return activityResult;
 
         }
