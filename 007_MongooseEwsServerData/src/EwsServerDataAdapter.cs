@@ -1087,9 +1087,13 @@ namespace Mongoose.Ews.Server.Data {
       }
 
       EwsContainerItem ModifyContainerItemParent_Internal(EwsContainerItem toModify, EwsContainerItem newParent) {
-         if (newParent != null && toModify.AlternateId == newParent.AlternateId) {
-            throw new ApplicationException(
-               ReplaceTokens(EwsServerDataAdapterErrors.ContainerItemCannotBeItsOwnParent));
+         // Neither the container itself nor any container below it may become its parent.
+         for (var ancestor = newParent; ancestor != null;
+              ancestor = ContainerItems.Where(x => x.Id == ancestor.Id).Select(x => x.Parent).FirstOrDefault()) {
+            if (toModify.AlternateId == ancestor.AlternateId) {
+               throw new ApplicationException(
+                  ReplaceTokens(EwsServerDataAdapterErrors.ContainerItemCannotBeItsOwnParent));
+            }
          }
 
          Action preSaveAction = () => {
@@ -1345,6 +1349,7 @@ namespace Mongoose.Ews.Server.Data {
             if ((toModify.State == EwsValueStateEnum.Forced) &&
                 newForceable == EwsValueForceableEnum.NotForceable) {
                toModify.State = EwsValueStateEnum.Good;
+               toModify.LastModified = DateTime.UtcNow;
                AddHistoryRecordsAsNeeded(toModify);
             }
 
@@ -1517,6 +1522,7 @@ namespace Mongoose.Ews.Server.Data {
             }
 
             toModify.State = newState;
+            toModify.LastModified = DateTime.UtcNow;
             AddHistoryRecordsAsNeeded(toModify);
             HandleDeferredCommit(ValueItemDb);
          }
@@ -1841,6 +1847,7 @@ namespace Mongoose.Ews.Server.Data {
          AssertNoCrossServerAccess(toModify);
 
          toModify.State = EwsValueStateEnum.Good;
+         toModify.LastModified = DateTime.UtcNow;
          AddHistoryRecordsAsNeeded(toModify);
 
          HandleDeferredCommit(ValueItemDb);
@@ -3324,10 +3331,10 @@ namespace Mongoose.Ews.Server.Data {
                      //get all active alarm events for this supbscription based on the last notification
                      //timestamp and add collectively to the EwsNotificationItem list as AlarmChanged notifications.
                      foreach (EwsAlarmEvent evt in
-                        (subscription.Types == null || subscription.Types.Count == 0 ? AlarmEvents.Where(ae => ae.Source.Id == alarm.Id && ae.TransitionDateTime > lastNotification && ae.Priority >= subscription.PriorityFrom && ae.Priority <= subscription.PriorityTo)
+                        (subscription.Types == null || subscription.Types.Count == 0 ? AlarmEvents.Where(ae => ae.Source.Id == alarm.Id && ae.CreatedTime > lastNotification && ae.Priority >= subscription.PriorityFrom && ae.Priority <= subscription.PriorityTo)
                                                                                                   .OrderBy(x => x.TransitionDateTime)
                                                                                                   .ToList()
-                                       : AlarmEvents.Where(ae => ae.Source.Id == alarm.Id && ae.TransitionDateTime > lastNotification && ae.Priority >= subscription.PriorityFrom && ae.Priority <= subscription.PriorityTo && subscription.Types
+                                       : AlarmEvents.Where(ae => ae.Source.Id == alarm.Id && ae.CreatedTime > lastNotification && ae.Priority >= subscription.PriorityFrom && ae.Priority <= subscription.PriorityTo && subscription.Types
                                                                                                                                                                                                                                  .Contains(ae.Type.Name)
                                                                                                                                                                                                                                  ).OrderBy(x => x.TransitionDateTime)
                                                                                                                                                                                                                   .ToList())) {

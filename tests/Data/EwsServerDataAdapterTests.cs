@@ -182,6 +182,7 @@ namespace Tests.Data
             Assert.AreEqual("Name is already in user within this container already", Refusal(() => _adapter.ModifyContainerItemName("f2", "building")));
             Assert.AreEqual("Alternate ID is already in use by another item", Refusal(() => _adapter.AddContainerItem("b1", "x", "d", EwsContainerTypeEnum.Folder)));
             Assert.AreEqual("Container cannot have parent which is in its children tree", Refusal(() => _adapter.ModifyContainerItemParent(floor, floor)));
+            Assert.AreEqual("Container cannot have parent which is in its children tree", Refusal(() => _adapter.ModifyContainerItemParent(building, floor)));
             var structure = _adapter.AddContainerItem("S1", "Structure", "d", EwsContainerTypeEnum.Structure);
             Assert.AreEqual("Container defined with '{0}' may only have children that are containers", Refusal(() => _adapter.AddContainerItem("X1", "x", "d", EwsContainerTypeEnum.Folder, structure)));
 
@@ -350,12 +351,20 @@ namespace Tests.Data
             Assert.Throws<NotSupportedException>(() => _adapter.DeleteNotification(next));
             _adapter.DeleteNotifications(subscription);
             Assert.AreEqual(1, _adapter.Notifications.Count());
+            // A change of state alone is notified as well.
+            _adapter.ModifyValueItemState(point, EwsValueStateEnum.Uncertain);
+            var stateSession = _adapter.CreateNotificationSession(subscription.AlternateId, subscription.NextNotificationId);
+            Assert.AreEqual(EwsValueStateEnum.Uncertain, _adapter.NotificationItems.Single(x => x.NotificationId == stateSession.Id).ValueChanged.State);
 
             var alarm = _adapter.AddAlarmItem("A1", "Alarm", "d", point, AlarmTransitionModel.Unrestricted);
             _adapter.ActivateAlarmItem(alarm, "up", null, 10);
             var alarms = _adapter.AddAlarmSubscription(10, _adapter.AlarmItems.ToList());
             var alarmSession = _adapter.CreateNotificationSession(alarms);
             Assert.AreEqual(EwsAlarmStateEnum.Active, _adapter.NotificationItems.Single(x => x.NotificationId == alarmSession.Id).AlarmChanged.State);
+            // An event is notified once it is recorded, even if it occurred before the last notification.
+            _adapter.ResetAlarmItem(alarm, "down", null, 10, DateTime.UtcNow.AddMinutes(-1));
+            var resetSession = _adapter.CreateNotificationSession(alarms.AlternateId, alarms.NextNotificationId);
+            Assert.AreEqual(EwsAlarmStateEnum.Reset, _adapter.NotificationItems.Single(x => x.NotificationId == resetSession.Id).AlarmChanged.State);
             var hierarchy = _adapter.AddHierarchySubscription(10, _adapter.ValueItems.ToList<EwsCommonDataItem<int>>());
             Assert.AreEqual(2, _adapter.NotificationItems.Count(x => x.NotificationId == _adapter.CreateNotificationSession(hierarchy).Id));
 
