@@ -40,7 +40,8 @@ namespace Mongoose.Ews.Server.Data
         public System.DateTime TransitionDateTime { get; set; }
 
         /// <summary>
-        /// When the event was recorded (UTC); updated-alarm queries compare against it.
+        /// When the event was recorded (UTC); updated-alarm queries and alarm notifications compare
+        /// against it.
         /// </summary>
         public System.DateTime CreatedTime { get; set; }
 
