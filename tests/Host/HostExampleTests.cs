@@ -107,7 +107,7 @@ namespace Tests.Host
         {
             var start = new ProcessStartInfo("mono", "Mongoose.Service.exe " + arguments)
             {
-                WorkingDirectory = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../../../011_MongooseService/bin/Debug/net48")),
+                WorkingDirectory = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "../../../../Mongoose.Service/bin/Debug/net48")),
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             };
