@@ -56,14 +56,13 @@ namespace Ews.Client
             transport.MaxBufferSize = config.MaxBufferSize;
             transport.MaxReceivedMessageSize = config.MaxReceivedMessageSize;
 
-            var binding = new CustomBinding(new TextMessageEncodingBindingElement(config.MessageVersion, Encoding.UTF8), transport)
+            return new CustomBinding(new TextMessageEncodingBindingElement(config.MessageVersion, Encoding.UTF8), transport)
             {
                 OpenTimeout = TimeSpan.FromSeconds(config.OpenTimeout),
                 CloseTimeout = TimeSpan.FromSeconds(config.CloseTimeout),
                 SendTimeout = TimeSpan.FromSeconds(config.SendTimeout),
                 ReceiveTimeout = TimeSpan.FromSeconds(config.ReceiveTimeout)
             };
-            return binding;
         }
     }
 }

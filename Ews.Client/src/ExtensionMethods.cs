@@ -58,7 +58,7 @@ namespace Ews.Client
         /// Metadata is only applicable in requests of version 1.2 and when metadata is set to true.
         /// (workaround if EWS throws Version 1.2 is required)
         /// </summary>
-        public static bool IncludeMetaDataInRequest(this IMetadataRequest request) => !string.IsNullOrEmpty(((IInnerRequest)request).version) && ((IInnerRequest)request).version == "1.2" && request.metadata;
+        public static bool IncludeMetaDataInRequest(this IMetadataRequest request) => !string.IsNullOrEmpty(request.version) && request.version == "1.2" && request.metadata;
 
     }
 }
