@@ -40,17 +40,17 @@ namespace Ews.Server.Contract.Processor
 
             // Each id yields either a value item or an error result, so one bad id never fails the
             // others.
-            foreach (var item in request.GetValuesRequest.GetValuesIds)
+            foreach (var id in request.GetValuesRequest.GetValuesIds)
             {
                 ErrorResultType errorResult;
 
-                if (!ValidateId(item, out errorResult))
+                if (!ValidateId(id, out errorResult))
                 {
                     response.GetValuesResponse.GetValuesErrorResults.Add(errorResult);
                     continue;
                 }
 
-                response.GetValuesResponse.GetValuesItems.Add(RetrieveValueItem(item));
+                response.GetValuesResponse.GetValuesItems.Add(RetrieveValueItem(id));
             }
 
             return response;

@@ -97,11 +97,11 @@ namespace Ews.Server.Contract.Processor
             var count = queryableData.Count();
 
 			// maximum number of pages
-		    double temp = (double)count /  pageSize;
+		    double exactPageCount = (double)count /  pageSize;
 		    // An empty result still counts as one page, so page 1 of zero items is valid and is
 		    // the last page. Example: 25 items with a page size of 10 gives Ceiling(2.5) = 3
 		    // pages.
-		    int pageCount = count == 0 ? 1 : (int)System.Math.Ceiling(temp);
+		    int pageCount = count == 0 ? 1 : (int)System.Math.Ceiling(exactPageCount);
             var isLastPage = currentPage == pageCount;
 
 			// A reference that points past the last page, for example because the data has shrunk

@@ -38,11 +38,11 @@ namespace Ews.Server.Contract.Processor
             };
 
             // Each id produces exactly one result, in request order.
-            foreach (string item in request.UnforceValuesRequest.UnforceValuesIds)
+            foreach (string id in request.UnforceValuesRequest.UnforceValuesIds)
             {
                 ResultType resultType;
 
-                if (!ValidateId(item, out resultType))
+                if (!ValidateId(id, out resultType))
                 {
                     response.UnforceValuesResponse.UnforceValuesResults.Add(resultType);
                     continue;
@@ -50,11 +50,11 @@ namespace Ews.Server.Contract.Processor
 
                 // Unforcing a value that is not forced is reported as a per-item failure rather
                 // than a fault.
-                if (!IsForced(item))
+                if (!IsForced(id))
                 {
                     resultType = new ResultType
                     {
-                        Id = item,
+                        Id = id,
                         Message = MessageFactory.GetStringForFaultException(SoapFaultCodes.Unforced_Value),
                         Success = false
                     };
@@ -63,7 +63,7 @@ namespace Ews.Server.Contract.Processor
                     continue;
                 }
 
-                response.UnforceValuesResponse.UnforceValuesResults.Add(UnforceValue(item));
+                response.UnforceValuesResponse.UnforceValuesResults.Add(UnforceValue(id));
             }
 
             return response;
