@@ -213,7 +213,7 @@ namespace CYLATIA.GladstoneInterface.Processors
 
                
                 // Get Booking Sheet
-                var BookingSheetRequest = new GetBookingSheetRequest
+                var getBookingSheetRequest = new GetBookingSheetRequest
                 {
                     AuthHeader = new AuthHeader
                     {
@@ -243,7 +243,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                     // Any failure here returns an empty prompt list before ProcessBookingSheet
                     // runs. Rooms and their published values then stay as they were until the next
                     // run.
-                    BookingSheet = _client.GetBookingSheet(BookingSheetRequest.AuthHeader, BookingSheetRequest.request);
+                    BookingSheet = _client.GetBookingSheet(getBookingSheetRequest.AuthHeader, getBookingSheetRequest.request);
                     SxL.Common.Logger.LogDebug(LogCategory.Database, "Time to get Booking Sheet " + (DateTime.Now - get_bookings_start_time).TotalSeconds.ToString() + " seconds");
                     if (BookingSheet.OpeningTimes != null)
                     {
@@ -295,9 +295,9 @@ namespace CYLATIA.GladstoneInterface.Processors
                 {
                     GetRoomsAndBookings();
                 }
-                catch (Exception errorMessage)
+                catch (Exception ex)
                 {
-                    Logger.LogError(LogCategory.EwsServe, errorMessage);
+                    Logger.LogError(LogCategory.EwsServe, ex);
                 }
             }
 
@@ -360,17 +360,17 @@ namespace CYLATIA.GladstoneInterface.Processors
                         {
                             if (notInUseRoom != null)
                             {
-                                foreach (var otherRooms in notInUseRoom.BookingsList)
+                                foreach (var backToBackBooking in notInUseRoom.BookingsList)
                                 {
                                     // A current booking is skipped as in use when it matches the
                                     // next back-to-back booking recorded for this room and that
                                     // booking starts after this room's pass began, less one
                                     // second. The room then stays not in use and later shows the
                                     // upcoming booking.
-                                    if (otherRooms.ActivityId == bookingDetail.ActivityId && otherRooms.StartDate == bookingDetail.StartDate && get_activity_details_begin.AddSeconds(-1) < otherRooms.StartDate)
+                                    if (backToBackBooking.ActivityId == bookingDetail.ActivityId && backToBackBooking.StartDate == bookingDetail.StartDate && get_activity_details_begin.AddSeconds(-1) < backToBackBooking.StartDate)
                                     // Start of next booking will be last thing to update
                                     {
-                                        Logger.LogInfo(LogCategory.Processor, string.Format("Back to back boking found at room {0} with activity {1} and start time {2}", notInUseRoom.ProductID, otherRooms.ActivityId, otherRooms.StartDate));
+                                        Logger.LogInfo(LogCategory.Processor, string.Format("Back to back boking found at room {0} with activity {1} and start time {2}", notInUseRoom.ProductID, backToBackBooking.ActivityId, backToBackBooking.StartDate));
                                         isBackToBackBooking = true;
                                     }
                                 }
@@ -452,26 +452,26 @@ namespace CYLATIA.GladstoneInterface.Processors
         private List<Room> SetNotActiveRooms()
         {
             var notActiveRooms = new List<Room>();
-            foreach (var i in Rooms)
+            foreach (var room in Rooms)
             {
-                var activeRooms = new Room
+                var placeholderRoom = new Room
                 {
-                    ProductID = i.ProductID
+                    ProductID = room.ProductID
                 };
                 // Only one placeholder Room is kept per ProductID. The placeholder booking is
                 // still added once for each occurrence, so duplicates add more entries that are
                 // not used.
-                if (notActiveRooms.Where(p => p.ProductID == activeRooms.ProductID).Count() == 0)
+                if (notActiveRooms.Where(p => p.ProductID == placeholderRoom.ProductID).Count() == 0)
                 {
-                    notActiveRooms.Add(activeRooms);
+                    notActiveRooms.Add(placeholderRoom);
                 }
-                var bookingsList = new GetBookingSummary
+                var placeholderBooking = new GetBookingSummary
                 {
                     ActivityId = "No Group",
                     StartDate = DateTime.Now.AddDays(2),
                     EndDate = DateTime.Now.AddDays(2)
                 };
-                notActiveRooms.Where(p => p.ProductID == activeRooms.ProductID).FirstOrDefault().BookingsList.Add(bookingsList);
+                notActiveRooms.Where(p => p.ProductID == placeholderRoom.ProductID).FirstOrDefault().BookingsList.Add(placeholderBooking);
             }
             return notActiveRooms;
         }
@@ -479,45 +479,45 @@ namespace CYLATIA.GladstoneInterface.Processors
         private List<Room> SetDateTimeForBackToBackBookings(List<Room> notActiveRooms)
         {
             var finalNotActiveRoomList = new List<Room>();
-            foreach (var aRooms in Rooms)
+            foreach (var room in Rooms)
             {
-                aRooms.BookingsList.Sort(delegate (GetBookingSummary x, GetBookingSummary y)
+                room.BookingsList.Sort(delegate (GetBookingSummary x, GetBookingSummary y)
                 {
                     return DateTime.Compare(x.StartDate, y.StartDate);
                 });
                 Room notActiveRoom = null;
-                foreach (var bookingSummary in aRooms.BookingsList)
+                foreach (var bookingSummary in room.BookingsList)
                 {
-                    var roomId = notActiveRooms.FirstOrDefault(x => x.ProductID == aRooms.ProductID);
-                    if (roomId != null)
+                    var placeholderRoom = notActiveRooms.FirstOrDefault(x => x.ProductID == room.ProductID);
+                    if (placeholderRoom != null)
                     {
                         // Only the first entry is kept up to date. Its EndDate grows along each
                         // chain of contiguous bookings. A booking that has ended gives way to the
                         // next one.
-                        var roomBookingsList = roomId.BookingsList.First();
-                        if (roomBookingsList.StartDate >= DateTime.Now.AddDays(1) || roomBookingsList.EndDate <= DateTime.Now) // Sets starting not in use room to next booking
+                        var placeholderBooking = placeholderRoom.BookingsList.First();
+                        if (placeholderBooking.StartDate >= DateTime.Now.AddDays(1) || placeholderBooking.EndDate <= DateTime.Now) // Sets starting not in use room to next booking
                         {
-                            roomBookingsList.ActivityId = bookingSummary.ActivityId;
-                            roomBookingsList.StartDate = bookingSummary.StartDate;
-                            roomBookingsList.EndDate = bookingSummary.EndDate;
+                            placeholderBooking.ActivityId = bookingSummary.ActivityId;
+                            placeholderBooking.StartDate = bookingSummary.StartDate;
+                            placeholderBooking.EndDate = bookingSummary.EndDate;
 
                         }
-                        else if ((bookingSummary.StartDate.AddSeconds(-1) == roomBookingsList.EndDate)) // Back to back booking found, so we need to update
+                        else if ((bookingSummary.StartDate.AddSeconds(-1) == placeholderBooking.EndDate)) // Back to back booking found, so we need to update
                         {
                             // The lookup in the final list never finds this room while its own
                             // bookings are being looped, because the room is only added after the
                             // loop. Reusing notActiveRoom keeps every back-to-back booking in a
                             // single Room.
-                            notActiveRoom = finalNotActiveRoomList.FirstOrDefault(r => r.ProductID == roomId.ProductID)
-                                  ?? new Room { ProductID = roomId.ProductID };
-                            var bookingSheet = new GetBookingSummary
+                            notActiveRoom = finalNotActiveRoomList.FirstOrDefault(r => r.ProductID == placeholderRoom.ProductID)
+                                  ?? new Room { ProductID = placeholderRoom.ProductID };
+                            var backToBackBooking = new GetBookingSummary
                             {
                                 ActivityId = bookingSummary.ActivityId,
                                 StartDate = bookingSummary.StartDate,
                                 EndDate = bookingSummary.EndDate
                             };
-                            notActiveRoom.BookingsList.Add(bookingSheet);
-                            roomBookingsList.EndDate = bookingSummary.EndDate;
+                            notActiveRoom.BookingsList.Add(backToBackBooking);
+                            placeholderBooking.EndDate = bookingSummary.EndDate;
                         }
                     }
 
@@ -661,14 +661,14 @@ namespace CYLATIA.GladstoneInterface.Processors
                             Rooms.Add(room);
                         }
 
-                        var bookingsList = new GetBookingSummary
+                        var bookingSummary = new GetBookingSummary
                         {
                             ActivityId = rBooking.ActivityId,
                             StartDate = rBooking.StartTime,
                             EndDate = rBooking.EndTime
                         };
 
-                        Rooms.Where(p => p.ProductID == room.ProductID).FirstOrDefault().BookingsList.Add(bookingsList);
+                        Rooms.Where(p => p.ProductID == room.ProductID).FirstOrDefault().BookingsList.Add(bookingSummary);
 
                         // Only the first room in Rooms is sorted here. The other rooms are sorted
                         // later, in GetRoomsAndBookings.
@@ -676,7 +676,7 @@ namespace CYLATIA.GladstoneInterface.Processors
                         {
                             return DateTime.Compare(x.StartDate, y.StartDate);
                         });
-                        SxL.Common.Logger.LogInfo(Gladstone, string.Format("Product Id: {0}, Booking Summary: Acivity Id {1}, Start Date {2}, End Date {3}", room.ProductID, bookingsList.ActivityId, bookingsList.StartDate, bookingsList.EndDate));
+                        SxL.Common.Logger.LogInfo(Gladstone, string.Format("Product Id: {0}, Booking Summary: Acivity Id {1}, Start Date {2}, End Date {3}", room.ProductID, bookingSummary.ActivityId, bookingSummary.StartDate, bookingSummary.EndDate));
 
                     }
                 }
