@@ -627,14 +627,12 @@ namespace CYLATIA.GladstoneInterface.Processors
 
         public bool GroupExists(string objectId)
         {
-            var containerName = objectId;
-            return DataAdapter.ContainerItems.Any(x => x.Name == containerName);
+            return DataAdapter.ContainerItems.Any(x => x.Name == objectId);
         }
 
         public bool ValueExists(string objectId)
         {
-            var valueId = objectId;
-            return DataAdapter.ValueItems.Any(x => x.AlternateId == valueId);
+            return DataAdapter.ValueItems.Any(x => x.AlternateId == objectId);
         }
 
 
