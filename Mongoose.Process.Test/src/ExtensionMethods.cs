@@ -20,12 +20,12 @@ namespace Mongoose.Process.Test {
             using var processor = fixture.CreateTestableProcessor();
             var tokenSource = new CancellationTokenSource();
 
-            var task1 = Task.Factory.StartNew(() => { 
+            var runTask = Task.Factory.StartNew(() => { 
                 return processor.Execute(tokenSource.Token);
             }, tokenSource.Token);
             // Cancels the shared token after two seconds, so a processor that stops early finishes
             // normally and the test passes without asserting anything.
-            var task2 = Task.Factory.StartNew(() => {
+            var cancelTask = Task.Factory.StartNew(() => {
                 Thread.Sleep(2000);
                 tokenSource.Cancel();
             }, tokenSource.Token);
@@ -33,8 +33,8 @@ namespace Mongoose.Process.Test {
             try {
                 // A cancelled task throws AggregateException on Wait; only a TaskCanceledException
                 // is accepted as the expected result.
-                task1.Wait();
-                var result = task1.Result;
+                runTask.Wait();
+                var result = runTask.Result;
             } catch (AggregateException ex) {
                 Assert.AreEqual(1, ex.InnerExceptions.Count);
                 ex.Handle(x => {
@@ -133,21 +133,21 @@ namespace Mongoose.Process.Test {
 
             var tokenSource = new CancellationTokenSource();
 
-            var task1 = Task.Factory.StartNew(() => { 
+            var runTask = Task.Factory.StartNew(() => { 
                 return processor.Execute(tokenSource.Token);
             }, tokenSource.Token);
             // Cancels after cancelTimeout milliseconds; with the default of 60000 a processor gets
             // one minute before it must be long-running.
-            var task2 = Task.Factory.StartNew(() => {
+            var cancelTask = Task.Factory.StartNew(() => {
                 Thread.Sleep(cancelTimeout);
                 tokenSource.Cancel();
             }, tokenSource.Token);
 
             try {
                 // this will execute the processor and wait until it is complete
-                task1.Wait();
+                runTask.Wait();
 
-                var result = task1.Result;
+                var result = runTask.Result;
                 return result.Prompts;
             } catch (AggregateException ex) {
                 Assert.AreEqual(1, ex.InnerExceptions.Count);
@@ -296,7 +296,7 @@ namespace Mongoose.Process.Test {
             return pSet;
         }
 
-        public static void SetValueOnNestedProperty<TProcessor>(TProcessor entity, string propertyName, object newValue) where TProcessor : class {
+        public static void SetValueOnNestedProperty<TEntity>(TEntity entity, string propertyName, object newValue) where TEntity : class {
             // Find the second to last object and the appropriate property
             var tuple = GetNestedParentAndChildProperty(entity, propertyName);
 
