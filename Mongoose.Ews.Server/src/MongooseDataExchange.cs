@@ -174,112 +174,112 @@ namespace Mongoose.Ews.Server
     /// </summary>
     protected override AcknowledgeAlarmEventsProcessor CreateAcknowledgeAlarmEventsProcessor()
     {
-      return (AcknowledgeAlarmEventsProcessor) new MongooseAcknowledgeAlarmEventsProcessor();
+      return new MongooseAcknowledgeAlarmEventsProcessor();
     }
 
     protected override ForceValuesProcessor CreateForceValuesProcessor()
     {
-      return (ForceValuesProcessor) new MongooseForceValuesProcessor();
+      return new MongooseForceValuesProcessor();
     }
 
     protected override GetAlarmEventsProcessor<EwsAlarmEvent> CreateGetAlarmEventsProcessor()
     {
-      return (GetAlarmEventsProcessor<EwsAlarmEvent>) new MongooseGetAlarmEventsProcessor();
+      return new MongooseGetAlarmEventsProcessor();
     }
 
     protected override GetAlarmEventTypesProcessor CreateGetAlarmEventTypesProcessor()
     {
-      return (GetAlarmEventTypesProcessor) new MongooseGetAlarmEventTypesProcessor();
+      return new MongooseGetAlarmEventTypesProcessor();
     }
 
     protected override GetAlarmHistoryProcessor<EwsAlarmEvent> CreateGetAlarmHistoryProcessor()
     {
-      return (GetAlarmHistoryProcessor<EwsAlarmEvent>) new MongooseGetAlarmHistoryProcessor();
+      return new MongooseGetAlarmHistoryProcessor();
     }
 
     protected override GetContainerItemsProcessor CreateGetContainerItemsProcessor()
     {
-      return (GetContainerItemsProcessor) new MongooseGetContainerItemsProcessor();
+      return new MongooseGetContainerItemsProcessor();
     }
 
     protected override GetEnumsProcessor CreateGetEnumsProcessor()
     {
-      return (GetEnumsProcessor) new MongooseGetEnumsProcessor();
+      return new MongooseGetEnumsProcessor();
     }
 
     protected override GetHierarchicalInformationProcessor CreateGetHierarchicalInformationProcessor()
     {
-      return (GetHierarchicalInformationProcessor) new MongooseGetHierarchicalInformationProcessor();
+      return new MongooseGetHierarchicalInformationProcessor();
     }
 
     protected override GetHistoricalDataAggregationProcessor CreateGetHistoricalDataAggregationProcessor()
     {
-      return (GetHistoricalDataAggregationProcessor) new MongooseGetHistoricalDataAggregationProcessor();
+      return new MongooseGetHistoricalDataAggregationProcessor();
     }
 
     protected override GetHistoryProcessor<EwsHistoryRecord> CreateGetHistoryProcessor()
     {
-      return (GetHistoryProcessor<EwsHistoryRecord>) new MongooseGetHistoryProcessor();
+      return new MongooseGetHistoryProcessor();
     }
 
     protected override GetItemsProcessor CreateGetItemsProcessor()
     {
-      return (GetItemsProcessor) new MongooseGetItemsProcessor();
+      return new MongooseGetItemsProcessor();
     }
 
     protected override GetNotificationProcessor<EwsNotificationItem> CreateGetNotificationProcessor()
     {
-      return (GetNotificationProcessor<EwsNotificationItem>) new MongooseGetNotificationProcessor();
+      return new MongooseGetNotificationProcessor();
     }
 
     protected override GetSystemEventsProcessor CreateGetSystemEventsProcessor()
     {
-      return (GetSystemEventsProcessor) new MongooseGetSystemEventsProcessor();
+      return new MongooseGetSystemEventsProcessor();
     }
 
     protected override GetUpdatedAlarmEventsProcessor<EwsAlarmEvent> CreateGetUpdatedAlarmEventsProcessor()
     {
-      return (GetUpdatedAlarmEventsProcessor<EwsAlarmEvent>) new MongooseGetUpdatedAlarmEventsProcessor();
+      return new MongooseGetUpdatedAlarmEventsProcessor();
     }
 
     protected override GetSystemEventTypesProcessor CreateGetSystemEventTypesProcessor()
     {
-      return (GetSystemEventTypesProcessor) new MongooseGetSystemEventTypesProcessor();
+      return new MongooseGetSystemEventTypesProcessor();
     }
 
     protected override GetValuesProcessor CreateGetValuesProcessor()
     {
-      return (GetValuesProcessor) new MongooseGetValuesProcessor();
+      return new MongooseGetValuesProcessor();
     }
 
     protected override GetWebServiceInformationProcessor CreateGetWebServiceInformationProcessor()
     {
-      return (GetWebServiceInformationProcessor) new MongooseGetWebServiceInformationProcessor();
+      return new MongooseGetWebServiceInformationProcessor();
     }
 
     protected override RenewProcessor CreateRenewProcessor()
     {
-      return (RenewProcessor) new MongooseRenewProcessor();
+      return new MongooseRenewProcessor();
     }
 
     protected override SetValuesProcessor CreateSetValuesProcessor()
     {
-      return (SetValuesProcessor) new MongooseSetValuesProcessor();
+      return new MongooseSetValuesProcessor();
     }
 
     protected override SubscribeProcessor CreateSubscribeProcessor()
     {
-      return (SubscribeProcessor) new MongooseSubscribeProcessor();
+      return new MongooseSubscribeProcessor();
     }
 
     protected override UnforceValuesProcessor CreateUnforceValuesProcessor()
     {
-      return (UnforceValuesProcessor) new MongooseUnforceValuesProcessor();
+      return new MongooseUnforceValuesProcessor();
     }
 
     protected override UnsubscribeProcessor CreateUnsubscribeProcessor()
     {
-      return (UnsubscribeProcessor) new MongooseUnsubscribeProcessor();
+      return new MongooseUnsubscribeProcessor();
     }
   }
 }

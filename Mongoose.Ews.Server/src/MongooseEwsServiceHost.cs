@@ -19,7 +19,7 @@ namespace Mongoose.Ews.Server
       // The endpoint is typed to IDataExchange, so every operation the client calls is served by
       // MongooseDataExchange. The binding follows the host's HTTPS setting and maximum message
       // size.
-      this.AddServiceEndpoint(typeof (IDataExchange), (System.ServiceModel.Channels.Binding) CreateBinding(this.IsHttps, this.MaxReceivedMessageSize), this.ServerAddress);
+      this.AddServiceEndpoint(typeof (IDataExchange), CreateBinding(this.IsHttps, this.MaxReceivedMessageSize), this.ServerAddress);
     }
 
     public override bool IsLicensed

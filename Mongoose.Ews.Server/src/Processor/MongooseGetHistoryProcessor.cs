@@ -53,7 +53,7 @@ namespace Mongoose.Ews.Server.Processor
             // Disposing twice or before first use does nothing, because the field is nulled once
             // it has been disposed.
             if (_processorValueDataSource == null) return;
-            ((IDisposable)_processorValueDataSource).Dispose();
+            _processorValueDataSource.Dispose();
             _processorValueDataSource = null;
         }
 

@@ -52,7 +52,7 @@ namespace Mongoose.Ews.Server.Processor
         private void DisposeOfProcessorValueDataSource()
         {
             if (_processorValueDataSource == null) return;
-            ((IDisposable)_processorValueDataSource).Dispose();
+            _processorValueDataSource.Dispose();
             _processorValueDataSource = null;
         }
 
@@ -73,8 +73,7 @@ namespace Mongoose.Ews.Server.Processor
             {
                 // RoundtripKind keeps the Kind from the text. For example "…Z" parses as UTC, and
                 // text with no zone stays Unspecified.
-                DateTime timeResult = DateTime.Parse(timeString, null, DateTimeStyles.RoundtripKind);
-                LastUpdate = timeResult;
+                LastUpdate = DateTime.Parse(timeString, null, DateTimeStyles.RoundtripKind);
             }
             catch (Exception)
             {

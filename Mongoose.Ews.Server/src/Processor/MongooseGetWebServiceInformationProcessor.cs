@@ -43,7 +43,7 @@ namespace Mongoose.Ews.Server.Processor
         private void DisposeOfProcessorValueDataSource()
         {
             if (_processorValueDataSource == null) return;
-            ((IDisposable)_processorValueDataSource).Dispose();
+            _processorValueDataSource.Dispose();
             _processorValueDataSource = null;
         }
 

@@ -46,7 +46,7 @@ namespace Mongoose.Ews.Server.Processor
         private void DisposeOfProcessorValueDataSource()
         {
             if (_processorValueDataSource == null) return;
-            ((IDisposable)_processorValueDataSource).Dispose();
+            _processorValueDataSource.Dispose();
             _processorValueDataSource = null;
         }
 
