@@ -125,12 +125,12 @@ namespace Mongoose.Ews.Server.Processor
                 return true;
 
             // Check to see if there are newer alarm events also or if alarm event is in the past
-            var length = DataAdapter.AlarmEvents.Where(x => (x.Source.Id == CurrentAlarmEvent.Source.Id && x.TransitionDateTime > CurrentAlarmEvent.TransitionDateTime)).ToList().Count(x => (x.Source.Id == CurrentAlarmEvent.Source.Id && x.TransitionDateTime > CurrentAlarmEvent.TransitionDateTime));
-            _isStaleAlarmEvent = length > 0;
+            var newerEventCount = DataAdapter.AlarmEvents.Where(x => (x.Source.Id == CurrentAlarmEvent.Source.Id && x.TransitionDateTime > CurrentAlarmEvent.TransitionDateTime)).ToList().Count(x => (x.Source.Id == CurrentAlarmEvent.Source.Id && x.TransitionDateTime > CurrentAlarmEvent.TransitionDateTime));
+            _isStaleAlarmEvent = newerEventCount > 0;
 
             // Counts as acknowledged only when the source is acknowledged and exactly one newer
             // event exists.
-            return (CurrentAlarmEvent.Source.State == EwsAlarmStateEnum.Acknowledged && length == 1);
+            return (CurrentAlarmEvent.Source.State == EwsAlarmStateEnum.Acknowledged && newerEventCount == 1);
 
         }
 

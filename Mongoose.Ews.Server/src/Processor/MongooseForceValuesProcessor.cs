@@ -92,7 +92,7 @@ namespace Mongoose.Ews.Server.Processor
 
     protected override bool IsForceable(string id)
     {
-      // Only an explicit Yes allows forcing.
+      // Only Forceable allows forcing.
       return ((IMongooseValueChangeProcessor) this).ValueItem.Forceable == EwsValueForceableEnum.Forceable;
     }
 

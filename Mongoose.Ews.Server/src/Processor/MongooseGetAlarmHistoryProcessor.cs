@@ -122,8 +122,8 @@ namespace Mongoose.Ews.Server.Processor
             bool isLastPage)
         {
             response.GetAlarmHistoryResponse.GetAlarmHistoryAlarmEvents = new ArrayOfAlarmEventType { AlarmEvent = pageOfData };
-            var fsr = response.GetAlarmHistoryResponse.GetAlarmHistoryResponseStatus;
-            fsr.MoreDataAvailable = moreDataAvailable;
+            var status = response.GetAlarmHistoryResponse.GetAlarmHistoryResponseStatus;
+            status.MoreDataAvailable = moreDataAvailable;
             // No reference is issued on the last page, so the client cannot ask for more.
             if (!moreDataAvailable)
             {
@@ -132,7 +132,7 @@ namespace Mongoose.Ews.Server.Processor
 
             // The filter is saved with the page number because a follow-up request carries only
             // the reference, and ExtractPagingData restores the filter from it.
-            var apd = new AlarmHistoryPagingData
+            var pagingData = new AlarmHistoryPagingData
                           {
                               MoreDataRef = Guid.NewGuid().ToNormalizedGuid(),
                               NextPage = nextPage,
@@ -143,10 +143,10 @@ namespace Mongoose.Ews.Server.Processor
                               Types = this.Types
                           };
 
-            fsr.MoreDataRef = apd.MoreDataRef;
+            status.MoreDataRef = pagingData.MoreDataRef;
             // The paging entry is cached for 60 (units set by ICache); a reference used after it
             // expires finds nothing.
-            this.Cache.AddOrUpdateItem(apd, apd.MoreDataRef, null, 60);
+            this.Cache.AddOrUpdateItem(pagingData, pagingData.MoreDataRef, null, 60);
         }
 
         protected override AlarmHistoryPagingData ExtractPagingData(string moreDataRef)

@@ -93,10 +93,10 @@ namespace Mongoose.Ews.Server.Processor
             ids.Reverse();
 
             var itemPathTypes = new List<ItemPathType>();
-            foreach (var i in ids)
+            foreach (var id in ids)
             {
                 // Order numbers start at 1; for example, root, A, B gives orders "1", "2", "3".
-                itemPathTypes.Add(new ItemPathType { order = (itemPathTypes.Count + 1).ToString(), Value = i });
+                itemPathTypes.Add(new ItemPathType { order = (itemPathTypes.Count + 1).ToString(), Value = id });
             }
 
             response.GetHierarchicalInformationResponse.GetHierarchicalInformationPath = itemPathTypes;

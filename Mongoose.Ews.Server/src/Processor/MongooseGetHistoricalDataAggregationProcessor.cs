@@ -8,7 +8,7 @@ namespace Mongoose.Ews.Server.Processor
     using Mongoose.Common.Data;
 
     /// <summary>
-    /// Aggregated history is not supported; every request gets a NotSupported fault.
+    /// Aggregated history is not supported; every request gets an Operation_Not_Supported fault.
     /// </summary>
     public class MongooseGetHistoricalDataAggregationProcessor : GetHistoricalDataAggregationProcessor,
         IHasDataAdapter,

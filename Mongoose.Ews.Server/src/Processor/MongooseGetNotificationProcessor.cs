@@ -185,8 +185,8 @@ namespace Mongoose.Ews.Server.Processor
                 response.GetNotificationResponse.NotificationId = this._subscription.NextNotificationId;
             }
 
-            var rr = response.GetNotificationResponse;
-            rr.MoreDataAvailable = moreDataAvailable;
+            var notificationResponse = response.GetNotificationResponse;
+            notificationResponse.MoreDataAvailable = moreDataAvailable;
             if (!moreDataAvailable)
             {
                 return;
@@ -194,11 +194,11 @@ namespace Mongoose.Ews.Server.Processor
 
             // Only the page number is cached; the session is restored from the notification id on
             // the next call.
-            var apd = new PagingData { MoreDataRef = Guid.NewGuid().ToNormalizedGuid(), NextPage = nextPage };
-            rr.MoreDataRef = apd.MoreDataRef;
+            var pagingData = new PagingData { MoreDataRef = Guid.NewGuid().ToNormalizedGuid(), NextPage = nextPage };
+            notificationResponse.MoreDataRef = pagingData.MoreDataRef;
             // The reference lives in the cache for 60 (units set by ICache), the same as for alarm
             // history paging.
-            this.Cache.AddOrUpdateItem(apd, apd.MoreDataRef, null, 60);
+            this.Cache.AddOrUpdateItem(pagingData, pagingData.MoreDataRef, null, 60);
         }
 
         protected override PagingData ExtractPagingData(string moreDataRef)

@@ -9,7 +9,8 @@ namespace Mongoose.Ews.Server.Processor
     using Mongoose.Common.Data;
 
     /// <summary>
-    /// System event types are not supported; asking for the type names raises a NotSupported fault.
+    /// System event types are not supported; asking for the type names raises an
+    /// Operation_Not_Supported fault.
     /// </summary>
     public class MongooseGetSystemEventTypesProcessor
         : GetSystemEventTypesProcessor,

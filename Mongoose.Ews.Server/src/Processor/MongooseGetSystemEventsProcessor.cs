@@ -8,7 +8,7 @@ namespace Mongoose.Ews.Server.Processor
     using Mongoose.Common.Data;
 
     /// <summary>
-    /// System events are not supported; every request gets a NotSupported fault.
+    /// System events are not supported; every request gets an Operation_Not_Supported fault.
     /// </summary>
     public class MongooseGetSystemEventsProcessor : GetSystemEventsProcessor, IHasDataAdapter, IProcessorValueHelper
     {

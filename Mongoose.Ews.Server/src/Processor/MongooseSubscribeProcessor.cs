@@ -123,13 +123,13 @@ namespace Mongoose.Ews.Server.Processor
                             // model instead of in one item table.
                             foreach (var alternateId in request.Subscribe.Filter.Ids.Id)
                             {
-                                var findCommonDataItem = DataAdapter.FindCommonDataModelItemByAlternateId(alternateId);
-                                if (findCommonDataItem != null)
+                                var commonDataItem = DataAdapter.FindCommonDataModelItemByAlternateId(alternateId);
+                                if (commonDataItem != null)
                                 {
-                                    dataList.Add(findCommonDataItem);
+                                    dataList.Add(commonDataItem);
                                 }
 
-                                resultTypeList.Add(CreateResultType(alternateId, findCommonDataItem));
+                                resultTypeList.Add(CreateResultType(alternateId, commonDataItem));
                             }
 
                             subscription = DataAdapter.AddHierarchySubscription(duration, dataList);
