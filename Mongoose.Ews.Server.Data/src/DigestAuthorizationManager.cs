@@ -44,13 +44,13 @@ namespace Mongoose.Ews.Server.Data
             {
                 // Runs only after a successful base check, so the principal is built from the
                 // already authenticated ClaimsPrincipal.Current.
-                var claim = new ClaimsTransformer(Server).Authenticate(string.Empty, ClaimsPrincipal.Current);
+                var principal = new ClaimsTransformer(Server).Authenticate(string.Empty, ClaimsPrincipal.Current);
 
                 // Used by WSHttp
-                message.Properties["Principal"] = claim;
+                message.Properties["Principal"] = principal;
 
                 // Used by BasicHttp
-                Thread.CurrentPrincipal = claim;
+                Thread.CurrentPrincipal = principal;
             }
 
             return result;

@@ -90,16 +90,16 @@ namespace Mongoose.Ews.Server.Data {
             throw new ApplicationException("Could not instantiate Adapter Authenticator.  Is IoC configured properly?");
          }
 
-         var x =
+         var serverAndUser =
             tokenAuthenticator.Authenticate(ecntryptedToken, initializationVector);
 
-         if (x == null) {
+         if (serverAndUser == null) {
             throw new ApplicationException(EwsServerVocabManager.Current.ReplaceTokens(
                EwsServerDataAdapterErrors.ServerNotFoundOrAuthorizationFailed, EwsServerVocabularyMode.Default));
          }
 
-         retVal._serverId = x.Item1.Id;
-         retVal._authenticatedUserId = x.Item2.Id;
+         retVal._serverId = serverAndUser.Item1.Id;
+         retVal._authenticatedUserId = serverAndUser.Item2.Id;
 
          if (!retVal.AuthenticatedUser.IsActive) {
             throw new ApplicationException(EwsServerVocabManager.Current.ReplaceTokens(
@@ -1887,18 +1887,18 @@ namespace Mongoose.Ews.Server.Data {
          EwsValueTypeEnum valueItemType = ewsHistoryItem.ValueItem.Type;
          var validator = new EwsValueItemValueValidator();
 
-         foreach (Tuple<EwsValueStateEnum, DateTime, string> samplevarible in historyTuples) {
-            if (!validator.Validate(samplevarible.Item3, valueItemType)) {
-               Logger.LogDebug(Mongoose.Common.LogCategory.EwsServe, "Could not insert EwsHistoryRecord for value of because it is not consistent with the ValueItem's Type", samplevarible.Item3, valueItemType);
+         foreach (Tuple<EwsValueStateEnum, DateTime, string> historyTuple in historyTuples) {
+            if (!validator.Validate(historyTuple.Item3, valueItemType)) {
+               Logger.LogDebug(Mongoose.Common.LogCategory.EwsServe, "Could not insert EwsHistoryRecord for value of because it is not consistent with the ValueItem's Type", historyTuple.Item3, valueItemType);
             }
             else {
                HistoryRecordDb.Add(new EwsHistoryRecord {
                                                          EwsHistoryItem = ewsHistoryItem,
                                                          EwsServer = Server,
                                                          EwsServerId = Server.Id,
-                                                         State = samplevarible.Item1,
-                                                         Timestamp = samplevarible.Item2,
-                                                         Value = samplevarible.Item3
+                                                         State = historyTuple.Item1,
+                                                         Timestamp = historyTuple.Item2,
+                                                         Value = historyTuple.Item3
                                                         });
             }
          }

@@ -95,7 +95,7 @@ namespace Mongoose.Ews.Server.Data
                 case EwsValueTypeEnum.Double:
                     // The fallback 0f is boxed as float, not double, so callers casting the result
                     // to double get an exception on bad input.
-                    return double.TryParse(Value, out double floatValue) ? floatValue : 0f;
+                    return double.TryParse(Value, out double doubleValue) ? doubleValue : 0f;
                 case EwsValueTypeEnum.DateTime:
                     // Text without a zone is read as UTC; failure yields DateTime.MinValue
                     // converted with ToUniversalTime.
@@ -112,10 +112,10 @@ namespace Mongoose.Ews.Server.Data
                     }
                 case EwsValueTypeEnum.Duration:
                     {
-                        var timeOfDay = new TimeSpan();
+                        var duration = new TimeSpan();
                         // If conversion fails the zero TimeSpan is returned.
-                        Value.TryToTimeSpan(ref timeOfDay);
-                        return timeOfDay;
+                        Value.TryToTimeSpan(ref duration);
+                        return duration;
                     }
             }
             throw new NotImplementedException($"Unhandled {nameof(EwsValueTypeEnum)} enumeration in {nameof(EwsValueItem)}.{nameof(GetValue)}");

@@ -156,79 +156,79 @@ namespace Mongoose.Ews.Server.Data.Shared {
         /// GetValues set, the result is 3.
         /// </summary>
         public int Count() {
-            int x = 0;
+            int count = 0;
 
             if (AcknowledgeAlarmEvents) {
-                x += 1;
+                count += 1;
             }
             if (ForceValues) {
-                x += 1;
+                count += 1;
             }
             if (GetAlarmEvents) {
-                x += 1;
+                count += 1;
             }
             if (GetAlarmEventTypes) {
-                x += 1;
+                count += 1;
             }
             if (GetAlarmHistory) {
-                x += 1;
+                count += 1;
             }
             if (GetContainerItems) {
-                x += 1;
+                count += 1;
             }
             if (GetEnums) {
-                x += 1;
+                count += 1;
             }
             if (GetHierarchicalInformation) {
-                x += 1;
+                count += 1;
             }
             if (GetHistoricalDataAggregation) {
-                x += 1;
+                count += 1;
             }
             if (GetHistory) {
-                x += 1;
+                count += 1;
             }
             if (GetItems) {
-                x += 1;
+                count += 1;
             }
             if (GetNotification) {
-                x += 1;
+                count += 1;
             }
             if (GetSystemEvents) {
-                x += 1;
+                count += 1;
             }
             if (GetSystemEventTypes) {
-                x += 1;
+                count += 1;
             }
             if (GetUpdatedAlarmEvents) {
-                x += 1;
+                count += 1;
             }
             if (GetValues) {
-                x += 1;
+                count += 1;
             }
             // This branch always adds one, which makes the lowest possible result 1 rather than 0.
             if (GetWebServiceInformation) {
-                x += 1;
+                count += 1;
             }
             if (Renew) {
-                x += 1;
+                count += 1;
             }
             if (SetValues) {
-                x += 1;
+                count += 1;
             }
             if (Subscribe) {
-                x += 1;
+                count += 1;
             }
             if (UnforceValues) {
-                x += 1;
+                count += 1;
             }
             if (Unsubscribe) {
-                x += 1;
+                count += 1;
             }
 
             // Adding a new flag property without a matching check above leaves it out of this
             // count.
-            return x;
+            return count;
         }        
     }
 }
