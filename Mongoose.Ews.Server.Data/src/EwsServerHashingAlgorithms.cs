@@ -92,8 +92,7 @@ namespace Mongoose.Ews.Server.Data
         /// </summary>
         public int Count()
         {
-            var list = ToList();
-            return list.Count;
+            return ToList().Count;
         }
 
         /// <summary>

@@ -55,8 +55,7 @@ namespace Mongoose.Ews.Server.Data
         {
             get
             {
-                var types = Types;
-                return types?.ToJSON();
+                return Types?.ToJSON();
             }
             set { Types = string.IsNullOrEmpty(value) ? null : JsonConvert.DeserializeObject<List<string>>(value); }
         }
