@@ -43,10 +43,6 @@ namespace Mongoose.Ews.Server.Data
 
         public bool AllowCookies { get; set; }
 
-        /// <summary>
-        /// PageSize is not initialized, so a new instance holds 0, outside the 10 to 1000 range
-        /// until set.
-        /// </summary>
         public int MaxRecievedMessageSize { get; set; }
 
         public bool IsLicensed { get; set; }
@@ -79,7 +75,9 @@ namespace Mongoose.Ews.Server.Data
         public EwsServerHashingAlgorithms SupportedHashingAlgorithms { get; set; }
 
         /// <summary>
-        /// The maximum number of items to return from search or subscription requests
+        /// The maximum number of items to return from search or subscription requests.
+        /// PageSize is not initialized, so a new instance holds 0, outside the 10 to 1000 range
+        /// until set.
         /// </summary>
         [Range(10, 1000)]
         public int PageSize { get; set; }

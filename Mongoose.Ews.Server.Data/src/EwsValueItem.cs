@@ -93,8 +93,6 @@ namespace Mongoose.Ews.Server.Data
                 case EwsValueTypeEnum.Long:
                     return long.TryParse(Value, out long longValue) ? longValue : 0L;
                 case EwsValueTypeEnum.Double:
-                    // The fallback 0f is boxed as float, not double, so callers casting the result
-                    // to double get an exception on bad input.
                     return double.TryParse(Value, out double doubleValue) ? doubleValue : 0f;
                 case EwsValueTypeEnum.DateTime:
                     // Text without a zone is read as UTC; failure yields DateTime.MinValue
